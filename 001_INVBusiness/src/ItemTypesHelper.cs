@@ -1,0 +1,15 @@
+using INV.Model;
+using TN.ComLib;
+using TN.ComLib.DB;
+using TN.ComLib.File;
+using TN.ComLib.Model;
+
+namespace INV.Business
+{
+    /// <summary>
+    /// Adds no members; all ITEMTYPES access comes from CommonHelper.
+    /// </summary>
+    public class ItemTypesHelper : CommonHelper<ITEMTYPES>
+    {
+    }
+}
