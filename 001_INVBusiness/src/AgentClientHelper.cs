@@ -1,4 +1,4 @@
-using QUABETO.ComLib;
+using TN.ComLib;
 using INV.Model;
 
 namespace INV.Business

@@ -1,6 +1,6 @@
-using QUABETO.ComLib;
-using QUABETO.ComLib.DB;
-using QUABETO.ComLib.File;
+using TN.ComLib;
+using TN.ComLib.DB;
+using TN.ComLib.File;
 
 using INV.Model;
 

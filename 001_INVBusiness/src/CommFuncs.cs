@@ -2,9 +2,9 @@ using System;
 using System.Linq;
 using System.Text;
 using System.Data;
-using QUABETO.ComLib;
-using QUABETO.ComLib.DB;
-using QUABETO.ComLib.File;
+using TN.ComLib;
+using TN.ComLib.DB;
+using TN.ComLib.File;
 
 using INV.Model;
 

@@ -8,9 +8,7 @@ using System.Data;
 
 using TN.ComLib;
 using TN.ComLib.DateTime;
-using TN.ComLib.Language;
 
-using MOD_TN = TN.ComLib.Model;
 
 #endregion USING
 
@@ -220,7 +218,7 @@ namespace INV.Business
                 #region -- get info item update invdetail --
 
                 //get thông tin item
-                ITEMS item = ItemHelper.GetOne(new ITEMSEARCHCONDITION() { ITEM_CODE = invDetailNew.ITEM_CODE });
+                ITEMS item = ItemsHelper.GetOne(new ITEMSEARCHCONDITION() { ITEM_CODE = invDetailNew.ITEM_CODE });
                 if (item != null)
                 {
                     invDetailNew.CAT_NAME = item.CAT_NAME;

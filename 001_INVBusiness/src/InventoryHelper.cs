@@ -5,7 +5,6 @@ using System.Data.SqlClient;
 using System.Text;
 using TN.ComLib;
 using TN.ComLib.Config;
-using TN.ComLib.CrytalReports;
 using TN.ComLib.DateTime;
 using TN.ComLib.File;
 using TN.ComLib.DB;

@@ -5,7 +5,6 @@ using INV.Model;
 using TN.ComLib;
 using TN.ComLib.DB;
 using TN.ComLib.File;
-using TN.ComLib.Model;
 using System.Data;
 
 namespace INV.Business

@@ -545,7 +545,7 @@ namespace INV.Business
                         lstMovementsHdrs[0].QUANTITY += movement.QUANTITY;
                         // The header amount grows by quantity times latest price. For example, 5
                         // units at 12.5 add 62.5.
-                        lstMovementsHdrs[0].AMOUNT += movement.QUANTITY * movement.LAT_PRICE;
+                        lstMovementsHdrs[0].AMOUNT += (decimal)movement.QUANTITY * movement.LAT_PRICE;
                         // Each item code is appended followed by ';'. Together with the leading
                         // ';' written when the header is created, the list reads ";A;B;".
                         lstMovementsHdrs[0].LIST_ITEMS_CODE += movement.ITEM_CODE + ";";
@@ -565,7 +565,7 @@ namespace INV.Business
                         // The first line of a reference creates the header from the line itself.
                         // Its amount is this line's value alone.
                         var ins = movement.Copy2Hdr();
-                        ins.AMOUNT = movement.LAT_PRICE*movement.QUANTITY;
+                        ins.AMOUNT = (decimal)movement.QUANTITY * movement.LAT_PRICE;
                         ins.LIST_ITEMS_CODE += ";" + movement.ITEM_CODE + ";";
                         ins.LIST_ITEMS_NAME += ";" + movement.ITEM_NAME + " (SL " + movement.QUANTITY + ");";
                         ret = CommonHelper<MOVEMENTSHDR>.Insert(ins);

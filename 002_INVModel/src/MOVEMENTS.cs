@@ -1,6 +1,5 @@
 using System;
 using TN.ComLib;
-using TN.ComLib.Language;
 
 namespace INV.Model
 {

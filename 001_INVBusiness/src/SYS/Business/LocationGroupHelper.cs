@@ -1,6 +1,6 @@
-using QUABETO.ComLib;
+using TN.ComLib;
 using SYS.Model;
-using QUABETO.ComLib.DB;
+using TN.ComLib.DB;
 
 namespace SYS.Business
 {
