@@ -94,7 +94,7 @@ namespace INV.Business
                 if (!string.IsNullOrEmpty(invDeltail.MFG_DATE))
                     condition.MFG_DATE = invDeltail.MFG_DATE;
                 else
-                    condition.MADEIN_ID_IS_NULL_OR_EMPTY = "1";
+                    condition.MFG_DATE_IS_NULL_OR_EMPTY = "1";
             }
             if (settings.INVENTORY_MODEL > 0)
             {
@@ -115,7 +115,7 @@ namespace INV.Business
                 if (!string.IsNullOrEmpty(invDeltail.SIZE))
                     condition.SIZE = invDeltail.SIZE;
                 else
-                    condition.SERIAL_IS_NULL_OR_EMPTY = "1";
+                    condition.SIZE_IS_NULL_OR_EMPTY = "1";
             }
             if (settings.INVENTORY_STACK > 0)
             {

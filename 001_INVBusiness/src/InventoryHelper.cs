@@ -66,10 +66,13 @@ namespace INV.Business
             }
             var condition = new INVENTORYSEARCHCONDTION()
             {
-
+                ITEM_CODE = invdetail.ITEM_CODE,
+                PERIOD = invdetail.PERIOD,
+                LOC_CODE = invdetail.LOC_CODE,
+                PURPOSE_ID = invdetail.PURPOSE_ID
             };
 
-            return null;
+            return GetOne(condition);
         }
 
         /// <summary>
@@ -336,9 +339,8 @@ namespace INV.Business
                     inv.STD_PRICE = item.STD_PRICE;
                     inv.LAT_PRICE = item.LAT_PRICE;
                     inv.AVE_PRICE = item.AVE_PRICE;
-                    // This dereferences catalog, so an item code with no ITEMS row throws here.
-                    // The catch block below then logs the error and returns 0.
-                    inv.WEIGHT = catalog.WEIGHT;
+                    // item.WEIGHT already holds the catalog's weight where there is one.
+                    inv.WEIGHT = item.WEIGHT;
                     inv.BARCODE = item.BARCODE;
                     // STACK_ID holds a comma-wrapped list such as ",3,7,". Wrapping both sides in
                     // commas makes the lookup match whole entries only, so stack 1 is not found
@@ -407,7 +409,7 @@ namespace INV.Business
                     CalcInv(ref inv, item, 1, mntType);
                     inv.INV_REF = InventoryHelper.GetNewInvRef();
                     inv.IMAGE = item.IMAGE;
-                    inv.WEIGHT = catalog.WEIGHT;
+                    inv.WEIGHT = item.WEIGHT;
                     int bInsert = CommonHelper<INVENTORY>.Insert(inv);
                     if (bInsert > 0)
                     {
@@ -900,6 +902,7 @@ namespace INV.Business
             if (settings.INVENTORY_MODEL > 0 && !string.IsNullOrEmpty(mvm.MODEL_NAME))
             {
                 condition.MODEL_NAME = "%," + mvm.MODEL_NAME + ",%";
+                condition.SEARCH_TYPE = " LIKE ";
             }
             INVENTORY entity = CommonHelper<INVENTORY>.GetOne(condition);
             if (entity != null)
