@@ -24,8 +24,7 @@ namespace INV.Business
             {
                 System.Text.StringBuilder sb = new System.Text.StringBuilder();
                 int start = 0, end = 0;
-                // With one page or none, no list items are written, yet the closing tags still
-                // are.
+                // With one page or none, nothing is written.
                 if (nTotalPages > 1)
                 {
                     // The window spans two pages either side of the current one, clipped to
@@ -72,9 +71,8 @@ namespace INV.Business
                     {
                         sb.Append("<li><a href=\"javascript:void(0);\"  onclick=\"NextPage('" + link + "'," + nView + ");\">»</a></li>");
                     }
+                    sb.Append("</ul></div>");
                 }
-                // Written even when the opening tags were skipped.
-                sb.Append("</ul></div>");
                 return sb.ToString();
             }
             catch (Exception exp)
