@@ -64,9 +64,8 @@ namespace INV.Business
                 // An empty branch or "0" means no warehouse filter.
                 if (!string.IsNullOrEmpty(branch) && branch != "0")
                 {
-                    // The appended filter lacks a leading space, so it relies on the preceding
-                    // PRICE_CODE value ending the clause.
-                    Sql += "AND BRANCH_ID = '{4}'";
+                    // The branch filter follows the PRICE_CODE clause after a space.
+                    Sql += " AND BRANCH_ID = '{4}'";
                     lstItemsPrice = DBAccess<ITEMSPRICE>.Select(string.Format(Sql, SqlValue.Escape(itemCode), nQty, nCurrentDay, priceCode, SqlValue.Escape(branch)));
                 }
                 else
