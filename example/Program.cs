@@ -20,14 +20,15 @@ namespace INV.Example
             string strExpRef = MovementHelper.GetMvmnt_Ref(nPeriod.ToString(), "E");
             Record(new MOVEMENTS { MVMNT_REF = strExpRef, MVMNT_LINE = "001", MVMNT_TYPE = "E", PERIOD = nPeriod, LOC_CODE = "LOC01", ITEM_CODE = "A01", ITEM_NAME = "Item A", QUANTITY = 3, AVE_PRICE = 100, AVE_VALUE = 300 });
 
+            // One row a page, so that the page links show.
             int nTotalItems = 0;
-            int nTotalPages = InventoryHelper.GetTotalPages(new INVENTORYSEARCHCONDTION(), 10, ref nTotalItems);
+            int nTotalPages = InventoryHelper.GetTotalPages(new INVENTORYSEARCHCONDTION(), 1, ref nTotalItems);
             Console.WriteLine("Stock, page 1 of " + nTotalPages + " (" + nTotalItems + " rows):");
-            foreach (INVENTORY inv in InventoryHelper.GetInventory(new INVSEARCHCONDTION(), 1, nTotalPages, 10))
+            foreach (INVENTORY inv in InventoryHelper.GetInventory(new INVSEARCHCONDTION(), 1, nTotalPages, 1))
             {
                 Console.WriteLine(inv.PERIOD + " " + inv.LOC_CODE + " " + inv.ITEM_CODE + " " + inv.ITEM_NAME + ": qty " + inv.INV_QTY + ", value " + inv.INV_VALUE.ToString("0.##"));
             }
-            Console.WriteLine(CommFuncs.Pagination(1, nTotalPages, "stock", 10));
+            Console.WriteLine(CommFuncs.Pagination(1, nTotalPages, "stock", 1));
         }
 
         /// <summary>
