@@ -627,11 +627,15 @@ CREATE TABLE USERSLOCATION (
 SET sql_mode = 'MSSQL,SIMULTANEOUS_ASSIGNMENT';
 DELIMITER //
 
-CREATE PROCEDURE proSearchInventory(RowStart INT, RowEnd INT, `Condition` TEXT)
+-- The rows of a table, shared by the procedures that page one table.
+CREATE PROCEDURE proPage(TableName VARCHAR(64), RowStart INT, RowEnd INT, `Condition` TEXT)
 BEGIN
-  EXECUTE IMMEDIATE CONCAT('SELECT * FROM INV_INVENTORY ', IFNULL(`Condition`, ''),
+  EXECUTE IMMEDIATE CONCAT('SELECT * FROM ', TableName, ' ', IFNULL(`Condition`, ''),
                            ' LIMIT ', RowStart - 1, ',', RowEnd - RowStart + 1);
 END //
+
+CREATE PROCEDURE proSearchInventory(RowStart INT, RowEnd INT, `Condition` TEXT)
+  CALL proPage('INV_INVENTORY', RowStart, RowEnd, `Condition`) //
 
 -- One row per item and location over the filtered INV_INVENTORY rows: imports, exports and lends
 -- summed, the opening stock of the earliest period and the closing stock of the latest.
@@ -652,21 +656,12 @@ BEGIN
 END //
 
 CREATE PROCEDURE proSearchMovementsDetails(RowStart INT, RowEnd INT, `Condition` TEXT)
-BEGIN
-  EXECUTE IMMEDIATE CONCAT('SELECT * FROM INV_MOVEMENTS ', IFNULL(`Condition`, ''),
-                           ' LIMIT ', RowStart - 1, ',', RowEnd - RowStart + 1);
-END //
+  CALL proPage('INV_MOVEMENTS', RowStart, RowEnd, `Condition`) //
 
 CREATE PROCEDURE proGetMovements(RowStart INT, RowEnd INT, `Condition` TEXT)
-BEGIN
-  EXECUTE IMMEDIATE CONCAT('SELECT * FROM INV_MOVEMENTS ', IFNULL(`Condition`, ''),
-                           ' LIMIT ', RowStart - 1, ',', RowEnd - RowStart + 1);
-END //
+  CALL proPage('INV_MOVEMENTS', RowStart, RowEnd, `Condition`) //
 
 CREATE PROCEDURE proSearchMovementsHdr(RowStart INT, RowEnd INT, `Condition` TEXT)
-BEGIN
-  EXECUTE IMMEDIATE CONCAT('SELECT * FROM INV_MOVEMENTSHDR ', IFNULL(`Condition`, ''),
-                           ' LIMIT ', RowStart - 1, ',', RowEnd - RowStart + 1);
-END //
+  CALL proPage('INV_MOVEMENTSHDR', RowStart, RowEnd, `Condition`) //
 
 DELIMITER ;
