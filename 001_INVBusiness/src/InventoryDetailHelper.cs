@@ -9,7 +9,6 @@ using System.Data;
 using TN.ComLib;
 using TN.ComLib.DateTime;
 
-
 #endregion USING
 
 namespace INV.Business

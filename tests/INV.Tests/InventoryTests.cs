@@ -118,6 +118,7 @@ namespace INV.Tests
             List<INVENTORYDETAIL> details = Details("A");
             Assert.Equal(new[] { "RED", "BLUE" }, details.Select(x => x.COLOR_CODE));
             Assert.Equal(new[] { 10f, 5f }, details.Select(x => x.INV_QTY));
+            Assert.Equal(new[] { "Do", "Xanh" }, details.Select(x => x.COLOR_NAME_NOSIGN));
             INVENTORY header = Stock("A", PERIOD);
             Assert.All(details, x => Assert.Equal(header.INV_REF, x.INV_REF));
             Assert.Equal(new object[] { ",RED,BLUE,", ",Đỏ,Xanh,", 15f, 1600m }, new object[] { header.COLOR_CODE, header.COLOR_NAME, header.INV_QTY, header.INV_VALUE });
