@@ -165,7 +165,7 @@ namespace INV.Business
                     fieldUpdate += ",MADEIN_ID,MADEIN_NAME,MADEIN_NAME_NOSIGN";
                     invOld.MADEIN_ID = JoinFromArr(lstInvdetail.Select(x => x.MADEIN_ID).Distinct().ToArray());
                     invOld.MADEIN_NAME = JoinFromArr(lstInvdetail.Select(x => x.MADEIN_NAME).Distinct().ToArray());
-                    invOld.MADEIN_NAME_NOSIGN = ConvertUtil.UnicodeToNoSign(invDetail.MADEIN_NAME);
+                    invOld.MADEIN_NAME_NOSIGN = ConvertUtil.UnicodeToNoSign(invOld.MADEIN_NAME);
                 }
 
                 if (!string.IsNullOrEmpty(invDetail.COLOR_CODE))
@@ -173,14 +173,14 @@ namespace INV.Business
                     fieldUpdate += ",COLOR_CODE,COLOR_NAME,COLOR_NAME_NOSIGN";
                     invOld.COLOR_CODE = JoinFromArr(lstInvdetail.Select(x => x.COLOR_CODE).Distinct().ToArray());
                     invOld.COLOR_NAME = JoinFromArr(lstInvdetail.Select(x => x.COLOR_NAME).Distinct().ToArray());
-                    invOld.COLOR_NAME_NOSIGN = ConvertUtil.UnicodeToNoSign(invDetail.COLOR_NAME_NOSIGN);
+                    invOld.COLOR_NAME_NOSIGN = ConvertUtil.UnicodeToNoSign(invOld.COLOR_NAME);
                 }
 
                 if (!string.IsNullOrEmpty(invDetail.FAC_NAME))
                 {
                     fieldUpdate += ",FAC_NAME,FAC_NAME_NOSIGN";
                     invOld.FAC_NAME = JoinFromArr(lstInvdetail.Select(x => x.FAC_NAME).Distinct().ToArray());
-                    invOld.FAC_NAME_NOSIGN = ConvertUtil.UnicodeToNoSign(invDetail.FAC_NAME);
+                    invOld.FAC_NAME_NOSIGN = ConvertUtil.UnicodeToNoSign(invOld.FAC_NAME);
                 }
 
                 if (!string.IsNullOrEmpty(invDetail.MODEL_NAME))
@@ -422,6 +422,10 @@ namespace INV.Business
                         {
                             if (lst != null && lst.Count > 0)
                             {
+                                // Only the latest period's details carry over; the earlier ones
+                                // are already in it.
+                                int lastPeriod = lst[0].PERIOD;
+                                lst = lst.Where(x => x.PERIOD == lastPeriod).ToList();
                                 int dem = 0;
                                 condToOne.ORDER_BY = "";
                                 condition.ORDER_BY = "";
@@ -507,13 +511,13 @@ namespace INV.Business
                     }
                     else
                     {
-                        //delete all if exists
+                        //delete all if exists, then insert one new header and detail
                         if (lst != null && lst.Count > 0)
                         {
                             foreach (INVENTORYDETAIL oitem in lst)
                             {
                                 int scheck=InventoryDetailHelper.Delete("ID", oitem.ID.ToString());
-                                if ( scheck > 0)
+                                if ( scheck > 0 && updateRs == 0)
                                 {
                                     updateRs= updateRs+ InsertNewInv(ref invDetailNew, ref  invMstNew);
                                 }

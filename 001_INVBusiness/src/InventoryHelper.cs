@@ -397,6 +397,9 @@ namespace INV.Business
                     inv.MODEL_NAME = item.MODEL_NAME;
                     inv.SPECIFICATION = item.SPECIFICATION;
                     inv.DESCRIPTN = item.DESCRIPTN;
+                    inv.STD_PRICE = item.STD_PRICE;
+                    inv.LAT_PRICE = item.LAT_PRICE;
+                    inv.AVE_PRICE = item.AVE_PRICE;
 
                     // The earlier period must be captured before PERIOD is overwritten, because
                     // the follow-up update uses it to find the row that this insert supersedes.

@@ -30,9 +30,9 @@ namespace INV.Business
             if (!string.IsNullOrEmpty(condition.FAC_ID))
                 strConFac = " AND FAC_ID = '" + SqlValue.Escape(condition.FAC_ID) + "'";
 
-            // Quantities and price code are formatted unquoted, so they must be numeric; dates and
-            // codes are escaped into quoted literals.
-            DataSet ds = DBAccess.Select(string.Format(SQL_CHECK_EXISTS_PRICE, condition.QTY_FROM, condition.QTY_TO, SqlValue.Escape(condition.APPROVED_DATE_FROM), SqlValue.Escape(condition.APPROVED_DATE_TO), condition.PRICE_CODE, SqlValue.Escape(condition.ITEM_CODE), strConFac));
+            // Quantities and price code are formatted unquoted, with a point whatever the culture;
+            // dates and codes are escaped into quoted literals.
+            DataSet ds = DBAccess.Select(string.Format(System.Globalization.CultureInfo.InvariantCulture, SQL_CHECK_EXISTS_PRICE, condition.QTY_FROM, condition.QTY_TO, SqlValue.Escape(condition.APPROVED_DATE_FROM), SqlValue.Escape(condition.APPROVED_DATE_TO), condition.PRICE_CODE, SqlValue.Escape(condition.ITEM_CODE), strConFac));
             if (ds != null && ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
             {
                 // Prefixing "0" turns a null or empty count into 0 instead of throwing.

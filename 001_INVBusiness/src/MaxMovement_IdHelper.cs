@@ -27,7 +27,7 @@ namespace INV.Business
         #endregion
 
         /// <summary>
-        /// Returns how many counter rows exist for a voucher type, or 0 on any error.
+        /// Returns how many counter rows exist for a voucher type, or 0 after logging an error.
         /// </summary>
         public static int GetMaxmovementsIdByMntType(string strMntType)
         {
@@ -36,8 +36,9 @@ namespace INV.Business
                 List<MAXMOVEMENTS_ID> lstMaxMovIds = DBAccess<MAXMOVEMENTS_ID>.Select(string.Format(SQL_GETMAXMVMNTIDBYMNTYPE, SqlValue.Escape(strMntType)));
                 return lstMaxMovIds.Count;                
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Log.Write("GetMaxmovementsIdByMntType", ex.Source, ex.Message, ex.StackTrace);
                 return 0;
             }
         }
@@ -86,6 +87,11 @@ namespace INV.Business
             try
             {
                 List<MAXMOVEMENTS_ID> lstMaxmvmntId = DBAccess<MAXMOVEMENTS_ID>.Select(string.Format(CON_GETMAXMVMNT_REF, SqlValue.Escape(mntType), SqlValue.Escape(period)));
+                // A counter of this type kept under another period goes on when its reference is
+                // of this month, as the new one would be; else this month's numbers restart.
+                if (lstMaxmvmntId == null || lstMaxmvmntId.Count == 0)
+                    lstMaxmvmntId = DBAccess<MAXMOVEMENTS_ID>.Select(string.Format(CON_GETMAXINVCCODE, SqlValue.Escape(mntType)))
+                        .Where(m => (m.MNT_REF + "").StartsWith(mntType + DateTimeConvert.GetDate(DateTime.Today, "yyMM"))).ToList();
 
                 if (lstMaxmvmntId != null && lstMaxmvmntId.Count > 0 && lstMaxmvmntId[0] != null)
                 {
@@ -95,6 +101,7 @@ namespace INV.Business
                     int iMaxMvmntRef = int.Parse(strMaxMntRef.Substring(5, 4)) + 1;
                     // "000#" pads to four digits; past 9999 the sequence grows wider.
                     lstMaxmvmntId[0].MNT_REF = strMaxMntRef.Substring(0, 5) + iMaxMvmntRef.ToString("000#");
+                    lstMaxmvmntId[0].PERIOD = period;
                     return lstMaxmvmntId[0];
                 }
                 else

@@ -99,7 +99,7 @@ namespace INV.Business
             DataSet ds = DBAccess.Select(sql);
 
             if (ds != null && ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
-                return decimal.Parse("" + ds.Tables[0].Rows[0]["AVE_PRICE"]);
+                return NumberUtil.TryParseDecimal("" + ds.Tables[0].Rows[0]["AVE_PRICE"], 0);
             return 0;
         }
 
@@ -380,7 +380,8 @@ namespace INV.Business
                 strSQL = cond + " MVMNT_REF ='" + EscapeSql(strMvmntRef) + "'";
                 cond = " AND ";
             }
-            if (!string.IsNullOrEmpty(strMvmntType) || strMvmntType.Equals("0"))
+            // No type or "0" means all types.
+            if (!string.IsNullOrEmpty(strMvmntType) && !strMvmntType.Equals("0"))
             {
                 if (string.IsNullOrEmpty(strMvmntType1))
                     strSQL = strSQL + cond + " MVMNT_TYPE='" + EscapeSql(strMvmntType) + "'";

@@ -85,9 +85,8 @@ namespace INV.Business
         {
             try
             {
-                // The decimal is formatted with the current culture. Under a culture that uses a
-                // comma as the decimal separator, the comma would split the SET list.
-                string strSQL = string.Format(SQL_UPDATEPAYMENT, repayment, SqlValue(repayNext), SqlValue(mvmRef));
+                // The decimal is written with a point whatever the culture, as SQL reads it.
+                string strSQL = string.Format(System.Globalization.CultureInfo.InvariantCulture, SQL_UPDATEPAYMENT, repayment, SqlValue(repayNext), SqlValue(mvmRef));
                 int nRet = DBAccess.Update(strSQL);
                 return nRet;
             }

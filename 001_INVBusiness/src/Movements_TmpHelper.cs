@@ -241,11 +241,11 @@ namespace INV.Business
                 string strSQL = "";
                 if (strType == "I")
                 {
-                    strSQL = string.Format(SQL_UPDATEMOVEMENTTMPIMP, movementTmp.QUANTITY, dPrice, SqlValue(movementTmp.ITEM_CODE), SqlValue(movementTmp.MNT_REF));
+                    strSQL = string.Format(System.Globalization.CultureInfo.InvariantCulture, SQL_UPDATEMOVEMENTTMPIMP, movementTmp.QUANTITY, dPrice, SqlValue(movementTmp.ITEM_CODE), SqlValue(movementTmp.MNT_REF));
                 }
                 else
                 {
-                    strSQL = string.Format(SQL_UPDATEMOVEMENTTMPEXP, movementTmp.QUANTITY, dPrice, SqlValue(movementTmp.ITEM_CODE), SqlValue(movementTmp.MNT_REF));
+                    strSQL = string.Format(System.Globalization.CultureInfo.InvariantCulture, SQL_UPDATEMOVEMENTTMPEXP, movementTmp.QUANTITY, dPrice, SqlValue(movementTmp.ITEM_CODE), SqlValue(movementTmp.MNT_REF));
                 }
                 int nRet = DBAccess.Update(strSQL);
                 return nRet;

@@ -92,9 +92,14 @@ namespace INV.Business
                 }
                 else
                 {
-                    // No stack row exists yet, so one is created with the movement quantity
-                    // whatever the type is. An export against an empty stack therefore inserts a
-                    // positive amount.
+                    // No stack row exists yet. An export, transfer or break has nothing to take
+                    // from it, so, as when a stack would go below zero, nothing is written;
+                    // otherwise one is created with the movement quantity.
+                    string mType = mvmnt.MVMNT_TYPE.ToUpper();
+                    if (mType == "E" || mType == "T" || mType == "B")
+                    {
+                        return 0;
+                    }
                     if (invst == null)
                     {
                         invst = new STACKINVENTORY();

@@ -316,13 +316,16 @@ namespace INV.Model
         ///</summary>
         public void SynStringVal2Number(string fromLanguage)
         {
-            // Fills LENGTH and REAL_WIDTH from their text fields. A null or empty text field is
-            // skipped, so the number it would fill keeps its previous value instead of being
-            // reset. REAL_LENGTH is never changed by this method, even when REAL_LENGTH_STRVAL is
-            // set.
+            // Fills LENGTH, REAL_LENGTH and REAL_WIDTH from their text fields. A null or empty text
+            // field is skipped, so the number it would fill keeps its previous value instead of
+            // being reset.
             if (!string.IsNullOrEmpty(LENGTH_STRVAL))
             {
                 LENGTH = TN.ComLib.NumberUtil.ToNumber(LENGTH_STRVAL, fromLanguage);
+            }
+            if (!string.IsNullOrEmpty(REAL_LENGTH_STRVAL))
+            {
+                REAL_LENGTH = TN.ComLib.NumberUtil.ToNumber(REAL_LENGTH_STRVAL, fromLanguage);
             }
             if (!string.IsNullOrEmpty(REAL_WIDTH_STRVAL))
             {
@@ -335,10 +338,11 @@ namespace INV.Model
         /// </summary>
         public void SynNumber2StringVal(string toLanguage, int digits = 0)
         {
-            // Both text fields are always overwritten. With the default digits of 0, fractional
-            // parts are not kept in the text, so a round trip through SynStringVal2Number can lose
-            // them. REAL_LENGTH_STRVAL is never written here.
+            // The three text fields are always overwritten. With the default digits of 0,
+            // fractional parts are not kept in the text, so a round trip through
+            // SynStringVal2Number can lose them.
             LENGTH_STRVAL = TN.ComLib.NumberUtil.ToString(LENGTH, toLanguage, digits, false);
+            REAL_LENGTH_STRVAL = TN.ComLib.NumberUtil.ToString(REAL_LENGTH, toLanguage, digits, false);
             REAL_WIDTH_STRVAL = TN.ComLib.NumberUtil.ToString(REAL_WIDTH, toLanguage, digits, false);
         }
         

@@ -16,6 +16,7 @@ namespace INV.Tests
     {
         private static readonly int PERIOD = int.Parse(DateTimeConvert.GetDate(DateTime.Today, "yyyyMM"));
         private static readonly int LAST_MONTH = int.Parse(DateTimeConvert.GetDate(DateTime.Today.AddMonths(-1), "yyyyMM"));
+        private static readonly int TWO_MONTHS_AGO = int.Parse(DateTimeConvert.GetDate(DateTime.Today.AddMonths(-2), "yyyyMM"));
 
         public InventoryTests()
         {
@@ -66,13 +67,19 @@ namespace INV.Tests
         [Fact]
         public void UpdateInventoryStartsTheMonthFromTheRowOfAnEarlierMonth()
         {
-            InventoryHelper.Insert(new INVENTORY { INV_REF = "0001", ITEM_CODE = "A", LOC_CODE = "L1", PERIOD = LAST_MONTH, LAST_PERIOD = LAST_MONTH, IMP_QTY = 10, INV_QTY = 7, INV_VALUE = 700, STACK_ID = ",S1,", STACK_NAME = ",Stack S1," });
+            InventoryHelper.Insert(new INVENTORY { INV_REF = "0001", ITEM_CODE = "A", LOC_CODE = "L1", PERIOD = LAST_MONTH, LAST_PERIOD = LAST_MONTH, IMP_QTY = 10, INV_QTY = 7, INV_VALUE = 700, STACK_ID = ",S1,", STACK_NAME = ",Stack S1,", STD_PRICE = 90, LAT_PRICE = 90, AVE_PRICE = 90 });
             Assert.Equal("0002", InventoryHelper.GetNewInvRef());
 
-            Assert.Equal(1, InventoryHelper.UpdateInventory(Mv("I", "A", 5, 600)));
+            MOVEMENTS import = Mv("I", "A", 5, 600);
+            import.STD_PRICE = 110;
+            import.LAT_PRICE = 120;
+            import.AVE_PRICE = 100;
+            Assert.Equal(1, InventoryHelper.UpdateInventory(import));
 
             INVENTORY now = Stock("A", PERIOD);
             Assert.Equal(new object[] { "0002", 7f, 700m, 5f, 0f, 12f, 1300m, PERIOD }, new object[] { now.INV_REF, now.INV_FIRST_QTY, now.INV_FIRST_VALUE, now.IMP_QTY, now.EXP_QTY, now.INV_QTY, now.INV_VALUE, now.LAST_PERIOD });
+            // The new month's row takes the prices of the movement, as a row of this month does.
+            Assert.Equal(new[] { 110m, 120m, 100m }, new[] { now.STD_PRICE, now.LAT_PRICE, now.AVE_PRICE });
             Assert.Equal(PERIOD, Stock("A", LAST_MONTH).LAST_PERIOD);
         }
         #endregion
@@ -129,6 +136,7 @@ namespace INV.Tests
         {
             InventoryHelper.Insert(new INVENTORY { INV_REF = "0001", ITEM_CODE = "A", LOC_CODE = "L1", PERIOD = LAST_MONTH, LAST_PERIOD = LAST_MONTH, INV_QTY = 7, INV_VALUE = 700 });
             InventoryDetailHelper.Insert(new INVENTORYDETAIL { INV_REF = "0001", ITEM_CODE = "A", LOC_CODE = "L1", PERIOD = LAST_MONTH, LAST_PERIOD = LAST_MONTH, INV_QTY = 7, INV_VALUE = 700 });
+            InventoryDetailHelper.Insert(new INVENTORYDETAIL { INV_REF = "0000", ITEM_CODE = "A", LOC_CODE = "L1", PERIOD = TWO_MONTHS_AGO, LAST_PERIOD = TWO_MONTHS_AGO, INV_QTY = 4, INV_VALUE = 400 });
 
             // The rows affected by the last write: both header rows get the new LAST_PERIOD.
             Assert.Equal(2, InventoryDetailHelper.UpdateInventoryEx(Mv("I", "A", 5, 600), new INVSETTINGS()));
@@ -138,6 +146,13 @@ namespace INV.Tests
             INVENTORY header = Stock("A", PERIOD);
             Assert.Equal(new object[] { "0002", 7f, 12f, 1300m }, new object[] { header.INV_REF, header.INV_FIRST_QTY, header.INV_QTY, header.INV_VALUE });
             Assert.Equal(PERIOD, Stock("A", LAST_MONTH).LAST_PERIOD);
+
+            // Old details with no header at all give way to one new header and detail.
+            InventoryDetailHelper.Insert(new INVENTORYDETAIL { INV_REF = "0007", ITEM_CODE = "B", LOC_CODE = "L1", PERIOD = LAST_MONTH, INV_QTY = 7 });
+            InventoryDetailHelper.Insert(new INVENTORYDETAIL { INV_REF = "0006", ITEM_CODE = "B", LOC_CODE = "L1", PERIOD = TWO_MONTHS_AGO, INV_QTY = 4 });
+            Assert.Equal(1, InventoryDetailHelper.UpdateInventoryEx(Mv("I", "B", 5, 600), new INVSETTINGS()));
+            Assert.Equal(5f, Details("B").Single().INV_QTY);
+            Assert.Equal(Details("B")[0].INV_REF, InventoryHelper.GetList(new INVSEARCHCONDTION { ITEM_CODE = "B" }, 100).Single().INV_REF);
         }
 
         [Fact]
@@ -299,6 +314,12 @@ namespace INV.Tests
             Func<string, string, STACKINVENTORY> stack = (item, id) => StackInventoryHelper.GetOne(new STACKINVENTORYSEARCHCONDITION { ITEM_CODE = item, STACK_ID = id });
             Assert.Equal(9, stack("A", "S1").QUANTITY);
             Assert.Equal(6, stack("B", "S1").QUANTITY);
+            // Taking from a stack that has no row writes none.
+            foreach (string type in new[] { "E", "T", "B" })
+            {
+                Assert.Equal(0, StackInventoryHelper.UpdateStackInventory(Mv(type, "C", 2, 200, "S1")));
+            }
+            Assert.Null(stack("C", "S1"));
 
             Assert.Equal(1, StackInventoryHelper.UpdateStackInventory(Mv("E", "A", 9, 900, "S1")));
             Assert.Null(stack("A", "S1"));

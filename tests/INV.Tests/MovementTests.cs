@@ -85,6 +85,11 @@ namespace INV.Tests
             Assert.Equal(1, MaxMovement_IdHelper.InsertMaxMovementsId(reference));
             Assert.Equal("X" + YYMM + "0002", MaxMovement_IdHelper.GetMaxMvmnt_Ref("X", "P1").MNT_REF);
             Assert.Equal(1, MaxMovement_IdHelper.GetMaxmovementsIdByMntType("X"));
+            // The counter of this month, kept under another period, goes on from its number.
+            reference = MaxMovement_IdHelper.GetMaxMvmnt_Ref("X", "P2");
+            Assert.Equal(new[] { "X" + YYMM + "0002", "P2" }, new[] { reference.MNT_REF, reference.PERIOD });
+            Assert.Equal(1, MaxMovement_IdHelper.UpdateMaxMovementsId(new MAXMOVEMENTS_ID { MNT_TYPE = "X", PERIOD = "P0", MNT_REF = "X00010009" }));
+            Assert.Equal("X" + YYMM + "0001", MaxMovement_IdHelper.GetMaxMvmnt_Ref("X", "P2").MNT_REF);
 
             MAXMOVEMENTS_ID code = MaxMovement_IdHelper.GetMaxInvcCode("Y", "P1");
             Assert.Equal("Y" + YYMM + "001", code.MNT_REF);
@@ -133,6 +138,9 @@ namespace INV.Tests
             Assert.Equal(new[] { "IMP1/001", "IMP0/001" }, lines(MovementHelper.GetMovements(new MVMNTSEARCHCONDITION { MVMNT_TYPE = "I", DEBT = true })));
             Assert.Equal(new[] { "IMP1/002", "IMP1/001" }, lines(MovementHelper.GetMovements(new MVMNTSEARCHCONDITION { MVMNT_REF = "IMP1" })));
             Assert.Equal(new[] { "IMP1/002", "IMP1/001" }, lines(MovementHelper.GetMovements("IMP1", "I")));
+            // No type, or "0", means lines of every type.
+            Assert.Equal(new[] { "IMP1/002", "IMP1/001" }, lines(MovementHelper.GetMovements("IMP1", null)));
+            Assert.Equal(new[] { "IMP1/002", "IMP1/001" }, lines(MovementHelper.GetMovements("IMP1", "0")));
             Assert.Null(MovementHelper.GetMovements("IMP1", "E"));
             Assert.Equal(new[] { "IMP1/001", "IMP1/002" }, lines(MovementHelper.GetMovements("IMP1", "E", "I")));
             Assert.Equal(new[] { "IMP1/001" }, lines(MovementHelper.GetMovementByMvmntRefNItemCode("IMP1", "A")));
@@ -267,6 +275,8 @@ namespace INV.Tests
             Assert.Equal(1, MovementsHdrHelper.UpdatePayment("V2", 6, "20261231"));
             MOVEMENTSHDR v2 = MovementsHdrHelper.GetMovements("V2").Single();
             Assert.Equal(new object[] { 10m, "20261231" }, new object[] { v2.PAY_VALUE, v2.REPAYMENT_DATE });
+            Db.WithDecimalComma(() => Assert.Equal(1, MovementsHdrHelper.UpdatePayment("V2", 0.5m, "20261231")));
+            Assert.Equal(10.5m, MovementsHdrHelper.GetMovements("V2").Single().PAY_VALUE);
             Assert.Equal(new[] { "V1I", "V1E" }, report(new MVMNTSEARCHCONDITION { DEBT = true }));
 
             Assert.Equal(2, MovementsHdrHelper.GetTotalLocation("L1"));
@@ -301,6 +311,8 @@ namespace INV.Tests
             Assert.Equal(1, Movements_TmpHelper.UpdateMovementTmpEx(new MOVEMENTS_TMP { MNT_REF = "T2", ITEM_CODE = "A", QUANTITY = 2 }, 2, "E"));
             DataTable rows = Movements_TmpHelper.GetMovementTmpInfo_DS().Tables[0];
             Assert.Equal(new object[] { 8d, 80m, 3d, 6m }, new object[] { rows.Rows[0]["QUANTITY"], rows.Rows[0]["STD_VALUE"], rows.Rows[2]["QUANTITY"], rows.Rows[2]["STD_VALUE"] });
+            Db.WithDecimalComma(() => Assert.Equal(1, Movements_TmpHelper.UpdateMovementTmpEx(new MOVEMENTS_TMP { MNT_REF = "T2", ITEM_CODE = "A", QUANTITY = 0.5f }, 2.5m, "E")));
+            Assert.Equal(new object[] { 3.5d, 8.75m }, new object[] { Movements_TmpHelper.GetMovementTmpInfo_DS().Tables[0].Rows[2]["QUANTITY"], Movements_TmpHelper.GetMovementTmpInfo_DS().Tables[0].Rows[2]["STD_VALUE"] });
 
             a.NOTE = "changed";
             a.QUANTITY = 9;

@@ -42,6 +42,8 @@ namespace INV.Tests
 
             ITEMSPRICESEARCHCONDITION overlap = new ITEMSPRICESEARCHCONDITION { ITEM_CODE = "A", PRICE_CODE = 1, QTY_FROM = 5, QTY_TO = 20, APPROVED_DATE_FROM = "20261201", APPROVED_DATE_TO = "20270131" };
             Assert.Equal(3, ItemsPriceHelper.CheckExistsPrice(overlap));
+            overlap.QTY_FROM = 5.5f;
+            Db.WithDecimalComma(() => Assert.Equal(3, ItemsPriceHelper.CheckExistsPrice(overlap)));
             overlap.QTY_FROM = 200;
             overlap.QTY_TO = 300;
             Assert.Equal(0, ItemsPriceHelper.CheckExistsPrice(overlap));
@@ -142,11 +144,11 @@ namespace INV.Tests
             price.SynNumber2StringVal("en");
             Assert.Equal(new[] { "1,234.5", "10" }, new[] { price.PRICE_STRVAL, price.QTY_TO_STRVAL });
 
-            SPLITPRODUCTS split = new SPLITPRODUCTS { LENGTH_STRVAL = "1,234.5", REAL_WIDTH_STRVAL = "0.25" };
+            SPLITPRODUCTS split = new SPLITPRODUCTS { LENGTH_STRVAL = "1,234.5", REAL_WIDTH_STRVAL = "0.25", REAL_LENGTH_STRVAL = "3.75" };
             split.SynStringVal2Number("en");
-            Assert.Equal(new[] { 1234.5m, 0.25m }, new[] { split.LENGTH, split.REAL_WIDTH });
+            Assert.Equal(new[] { 1234.5m, 0.25m, 3.75m }, new[] { split.LENGTH, split.REAL_WIDTH, split.REAL_LENGTH });
             split.SynNumber2StringVal("vi", 2);
-            Assert.Equal(new[] { "1.234,5", "0,25" }, new[] { split.LENGTH_STRVAL, split.REAL_WIDTH_STRVAL });
+            Assert.Equal(new[] { "1.234,5", "0,25", "3,75" }, new[] { split.LENGTH_STRVAL, split.REAL_WIDTH_STRVAL, split.REAL_LENGTH_STRVAL });
         }
         #endregion
     }
