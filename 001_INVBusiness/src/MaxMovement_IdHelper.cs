@@ -86,12 +86,13 @@ namespace INV.Business
         {
             try
             {
+                string strYM = DateTimeConvert.GetDate(DateTime.Today, "yyMM");
                 List<MAXMOVEMENTS_ID> lstMaxmvmntId = DBAccess<MAXMOVEMENTS_ID>.Select(string.Format(CON_GETMAXMVMNT_REF, SqlValue.Escape(mntType), SqlValue.Escape(period)));
                 // A counter of this type kept under another period goes on when its reference is
                 // of this month, as the new one would be; else this month's numbers restart.
                 if (lstMaxmvmntId == null || lstMaxmvmntId.Count == 0)
                     lstMaxmvmntId = DBAccess<MAXMOVEMENTS_ID>.Select(string.Format(CON_GETMAXINVCCODE, SqlValue.Escape(mntType)))
-                        .Where(m => (m.MNT_REF + "").StartsWith(mntType + DateTimeConvert.GetDate(DateTime.Today, "yyMM"))).ToList();
+                        .Where(m => (m.MNT_REF + "").StartsWith(mntType + strYM)).ToList();
 
                 if (lstMaxmvmntId != null && lstMaxmvmntId.Count > 0 && lstMaxmvmntId[0] != null)
                 {
@@ -111,7 +112,7 @@ namespace INV.Business
                     {
                         PERIOD = period,
                         MNT_TYPE = mntType,
-                        MNT_REF = (mntType + DateTimeConvert.GetDate(DateTime.Today, "yyMM") + "0001")
+                        MNT_REF = (mntType + strYM + "0001")
                     };
                 }
             }

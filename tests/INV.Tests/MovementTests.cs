@@ -312,7 +312,8 @@ namespace INV.Tests
             DataTable rows = Movements_TmpHelper.GetMovementTmpInfo_DS().Tables[0];
             Assert.Equal(new object[] { 8d, 80m, 3d, 6m }, new object[] { rows.Rows[0]["QUANTITY"], rows.Rows[0]["STD_VALUE"], rows.Rows[2]["QUANTITY"], rows.Rows[2]["STD_VALUE"] });
             Db.WithDecimalComma(() => Assert.Equal(1, Movements_TmpHelper.UpdateMovementTmpEx(new MOVEMENTS_TMP { MNT_REF = "T2", ITEM_CODE = "A", QUANTITY = 0.5f }, 2.5m, "E")));
-            Assert.Equal(new object[] { 3.5d, 8.75m }, new object[] { Movements_TmpHelper.GetMovementTmpInfo_DS().Tables[0].Rows[2]["QUANTITY"], Movements_TmpHelper.GetMovementTmpInfo_DS().Tables[0].Rows[2]["STD_VALUE"] });
+            rows = Movements_TmpHelper.GetMovementTmpInfo_DS().Tables[0];
+            Assert.Equal(new object[] { 3.5d, 8.75m }, new object[] { rows.Rows[2]["QUANTITY"], rows.Rows[2]["STD_VALUE"] });
 
             a.NOTE = "changed";
             a.QUANTITY = 9;
