@@ -673,7 +673,7 @@ namespace INV.Business
         {
             try
             {
-                INVENTORYDETAIL detail = GetOne(string.Format(SQL_GETLASTINVENTORYDETAILBYITEMCODE, EscapeSqlValue(itemCode), EscapeSqlValue(locCode), purposeId, condition));
+                INVENTORYDETAIL detail = GetOne(string.Format(SQL_GETLASTINVENTORYDETAILBYITEMCODE, SqlValue.Escape(itemCode), SqlValue.Escape(locCode), purposeId, condition));
 
                 if (detail != null)
                 {
@@ -686,11 +686,6 @@ namespace INV.Business
                 return 0;
             }            
             return 0;
-        }
-
-        private static string EscapeSqlValue(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
         }
 
         public static decimal GetAVEPRICE(MOVEMENTS mvm, INVSETTINGS settings)

@@ -584,7 +584,7 @@ namespace INV.Business
         {
             try
             {
-                string sql = string.Format(SQL_GETLASTINVENTORYBYITEMCODE, EscapeSql(itemCode), EscapeSql(locCode), purposeId);
+                string sql = string.Format(SQL_GETLASTINVENTORYBYITEMCODE, SqlValue.Escape(itemCode), SqlValue.Escape(locCode), purposeId);
                 DataSet dsInventory = DBAccess.Select(sql);
                 if (dsInventory != null && dsInventory.Tables.Count > 0 && dsInventory.Tables[0].Rows.Count > 0)
                 {
@@ -651,7 +651,7 @@ namespace INV.Business
                     // one whole entry in the list.
                     modelName = "%," + modelName + ",%";
                 }
-                string sql = string.Format(SQL_GETAVEPRICE, EscapeSql(itemCode), EscapeSql(locCode), purposeId, EscapeSql(modelName ?? ""));
+                string sql = string.Format(SQL_GETAVEPRICE, SqlValue.Escape(itemCode), SqlValue.Escape(locCode), purposeId, SqlValue.Escape(modelName ?? ""));
                 DataSet dsInventory = DBAccess.Select(sql);
                 if (dsInventory != null && dsInventory.Tables.Count > 0 && dsInventory.Tables[0].Rows.Count > 0)
                 {
@@ -687,7 +687,7 @@ namespace INV.Business
             string cond = " WHERE ";
             if (!string.IsNullOrEmpty(condition.ITEM_CODE))
             {
-                sql.Append(cond + " ITEM_CODE LIKE '%" + EscapeSql(condition.ITEM_CODE) + "%' ");
+                sql.Append(cond + " ITEM_CODE LIKE '%" + SqlValue.Escape(condition.ITEM_CODE) + "%' ");
                 cond = " AND ";
             }
             if (!string.IsNullOrEmpty(condition.PERIOD_FROM))
@@ -702,7 +702,7 @@ namespace INV.Business
             }
             if (!string.IsNullOrEmpty(condition.ITEM_NAME_NOSIGN))
             {
-                sql.Append(cond + " ITEM_NAME_NOSIGN LIKE '%" + EscapeSql(condition.ITEM_NAME_NOSIGN) + "%' ");
+                sql.Append(cond + " ITEM_NAME_NOSIGN LIKE '%" + SqlValue.Escape(condition.ITEM_NAME_NOSIGN) + "%' ");
                 cond = " AND ";
             }
             if (condition.CAT_CODE > 0)
@@ -738,14 +738,14 @@ namespace INV.Business
             //Kiểm tra Model Name
             if (!string.IsNullOrEmpty(condition.MODEL_NAME))
             {
-                sql.Append(cond + " MODEL_NAME LIKE N'%" + EscapeSql(condition.MODEL_NAME) + "%'");
+                sql.Append(cond + " MODEL_NAME LIKE N'%" + SqlValue.Escape(condition.MODEL_NAME) + "%'");
                 cond = " AND ";
             }
 
             // Kiểm tra location
             if (!string.IsNullOrEmpty(condition.LOC_CODE))
             {
-                sql.Append(cond + " LOC_CODE ='" + EscapeSql(condition.LOC_CODE) + "'");
+                sql.Append(cond + " LOC_CODE ='" + SqlValue.Escape(condition.LOC_CODE) + "'");
                 cond = " AND ";
             }
             if (condition.PURPOSE_ID > 0)
@@ -938,7 +938,7 @@ namespace INV.Business
             }
             // MODEL_NAME LIKE '' matches only an empty model, so when no model is given, only rows
             // without a model are found.
-            string sql = string.Format("SELECT INV_QTY, INV_VALUE,PRICE_BY_VALUE FROM INV_INVENTORY WHERE ITEM_CODE='{0}' AND PERIOD={1} AND LOC_CODE='{2}' AND PURPOSE_ID={3} AND MODEL_NAME LIKE '{4}'", EscapeSql(itemCode), period, EscapeSql(locCode), purposeId, EscapeSql(modelName ?? ""));
+            string sql = string.Format("SELECT INV_QTY, INV_VALUE,PRICE_BY_VALUE FROM INV_INVENTORY WHERE ITEM_CODE='{0}' AND PERIOD={1} AND LOC_CODE='{2}' AND PURPOSE_ID={3} AND MODEL_NAME LIKE '{4}'", SqlValue.Escape(itemCode), period, SqlValue.Escape(locCode), purposeId, SqlValue.Escape(modelName ?? ""));
  
             DataSet dsInventory = DBAccess.Select(sql);
             if (dsInventory != null && dsInventory.Tables.Count > 0 && dsInventory.Tables[0].Rows.Count > 0)
@@ -970,7 +970,7 @@ namespace INV.Business
         {
             try
             {
-                return DBAccess<INVENTORY>.Select("WHERE CAT_ID='"+EscapeSql(strCatId)+"' AND LOC_CODE='"+EscapeSql(strLocId)+"'");
+                return DBAccess<INVENTORY>.Select("WHERE CAT_ID='"+SqlValue.Escape(strCatId)+"' AND LOC_CODE='"+SqlValue.Escape(strLocId)+"'");
             }
             catch (Exception ex)
             {
@@ -987,7 +987,7 @@ namespace INV.Business
 
             if (!string.IsNullOrEmpty(condition.ITEM_CODE_OR))
             {
-                v_sCondition += string.Format("{0}{1} (ITEM_CODE LIKE '{2}' OR ITEM_NAME_NOSIGN LIKE '{2}') ", where, add, EscapeSql(condition.ITEM_CODE_OR));
+                v_sCondition += string.Format("{0}{1} (ITEM_CODE LIKE '{2}' OR ITEM_NAME_NOSIGN LIKE '{2}') ", where, add, SqlValue.Escape(condition.ITEM_CODE_OR));
                 where = string.Empty;
                 add = " AND ";
             }
@@ -1013,13 +1013,6 @@ namespace INV.Business
 
 
         #endregion
-
-        private static string EscapeSql(string value)
-        {
-            // Single quotes are doubled for use inside quoted SQL literals. Null passes through
-            // unchanged.
-            return value == null ? null : value.Replace("'", "''");
-        }
 
         private static string ToSqlNumber(string value)
         {

@@ -48,18 +48,6 @@ namespace INV.Business
         private const string SQL_GETMOVEMENTBYBARCODE = "SELECT * FROM INV_MOVEMENTS AS M INNER JOIN INV_ITEMS AS I ON M.ITEM_CODE = I.ITEM_CODE WHERE M.BARCODE = '{0}'";
         private const string SQL_GETAVEPRICE = "SELECT TOP 1 AVE_PRICE FROM INV_MOVEMENTS WHERE ITEM_CODE='{0}' AND MVMNT_TYPE='{1}' ORDER BY MVMNT_REF DESC";
 
-        /// <summary>
-        /// Escape dấu nháy đơn trong giá trị ghép vào câu lệnh SQL
-        /// </summary>
-        /// <param name="value"></param>
-        /// <returns></returns>
-        private static string EscapeSql(object value)
-        {
-            // Doubles every single quote so a value stays inside its quoted SQL literal. Null
-            // stays null, and string.Format then writes it as an empty value between the quotes.
-            return value == null ? null : value.ToString().Replace("'", "''");
-        }
-
        /// <summary>
         /// Price by function name.
        /// </summary>
@@ -95,7 +83,7 @@ namespace INV.Business
 
             // Rows are sorted by MVMNT_REF descending. References carry prefix, yyMM and a
             // counter, so the first row is the newest reference of that type.
-            string sql = string.Format(SQL_GETAVEPRICE, EscapeSql(itemCode), EscapeSql(mvmntType));
+            string sql = string.Format(SQL_GETAVEPRICE, SqlValue.Escape(itemCode), SqlValue.Escape(mvmntType));
             DataSet ds = DBAccess.Select(sql);
 
             if (ds != null && ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
@@ -158,7 +146,7 @@ namespace INV.Business
                 // Only exact MVMNT_TYPE matches are returned. No rows gives null, not an empty
                 // list.
                 List<MOVEMENTS> lstMovement =
-                    DBAccess<MOVEMENTS>.Select(string.Format(CON_GETMOVEMENTINFO, EscapeSql(strMvmntType)));
+                    DBAccess<MOVEMENTS>.Select(string.Format(CON_GETMOVEMENTINFO, SqlValue.Escape(strMvmntType)));
                 if (lstMovement != null && lstMovement.Count > 0)
                     return lstMovement;
                 return null;
@@ -182,7 +170,7 @@ namespace INV.Business
                 // Rows must be type 'T', and their CUST_CODE must be a location assigned to the
                 // given user. The join on USERSLOCATION can repeat rows, which DISTINCT in the
                 // query collapses.
-                DataSet lstMovement =DBAccess.Select(string.Format(SQL_GETMOVEMENTFORTRANSPORT, EscapeSql(strUserId)));
+                DataSet lstMovement =DBAccess.Select(string.Format(SQL_GETMOVEMENTFORTRANSPORT, SqlValue.Escape(strUserId)));
                 // Only the first table is checked. A result with no rows is reported as null.
                 if (lstMovement != null && lstMovement.Tables[0].Rows.Count > 0)
                     return lstMovement;
@@ -277,11 +265,11 @@ namespace INV.Business
                 // A second type widens the match with OR. The parentheses keep the later AND
                 // clauses applying to both types.
                 if (string.IsNullOrEmpty(condition.MVMNT_TYPE1))
-                    strSQL = cond + " MVMNT_TYPE='" + EscapeSql(condition.MVMNT_TYPE) + "'";
+                    strSQL = cond + " MVMNT_TYPE='" + SqlValue.Escape(condition.MVMNT_TYPE) + "'";
                 else
                     strSQL =
-                        cond + " (MVMNT_TYPE='" + EscapeSql(condition.MVMNT_TYPE) + "' OR MVMNT_TYPE='" +
-                        EscapeSql(condition.MVMNT_TYPE1) + "')";
+                        cond + " (MVMNT_TYPE='" + SqlValue.Escape(condition.MVMNT_TYPE) + "' OR MVMNT_TYPE='" +
+                        SqlValue.Escape(condition.MVMNT_TYPE1) + "')";
                 cond = " AND ";
             }
 
@@ -289,28 +277,28 @@ namespace INV.Business
             // and the BETWEEN includes both ends.
             if (!string.IsNullOrEmpty(condition.MVMNT_DATE_FROM) && !string.IsNullOrEmpty(condition.MVMNT_DATE_TO))
             {
-                strSQL = strSQL + cond + " MVMNT_DATE BETWEEN '" + EscapeSql(condition.MVMNT_DATE_FROM) +
-                        "' AND '" + EscapeSql(condition.MVMNT_DATE_TO) + "'";
+                strSQL = strSQL + cond + " MVMNT_DATE BETWEEN '" + SqlValue.Escape(condition.MVMNT_DATE_FROM) +
+                        "' AND '" + SqlValue.Escape(condition.MVMNT_DATE_TO) + "'";
                 cond = " AND ";
             }
 
             if (!string.IsNullOrEmpty(condition.ITEM_CODE))
             {
                 // Item code is a substring match, not an exact one.
-                strSQL = strSQL + cond + " ITEM_CODE LIKE '%" + EscapeSql(condition.ITEM_CODE) + "%'";
+                strSQL = strSQL + cond + " ITEM_CODE LIKE '%" + SqlValue.Escape(condition.ITEM_CODE) + "%'";
                 cond = " AND ";
             }
 
             if (!string.IsNullOrEmpty(condition.ITEM_NAME))
             {
                 // The N prefix keeps Unicode item names intact in the comparison.
-                strSQL = strSQL + cond + " ITEM_NAME LIKE N'%" + EscapeSql(condition.ITEM_NAME) + "%'";
+                strSQL = strSQL + cond + " ITEM_NAME LIKE N'%" + SqlValue.Escape(condition.ITEM_NAME) + "%'";
                 cond = " AND ";
             }
 
             if (!string.IsNullOrEmpty(condition.MODEL_NAME))
             {
-                strSQL = strSQL + cond + " MODEL_NAME LIKE N'%" + EscapeSql(condition.MODEL_NAME) + "%'";
+                strSQL = strSQL + cond + " MODEL_NAME LIKE N'%" + SqlValue.Escape(condition.MODEL_NAME) + "%'";
                 cond = " AND ";
             }
 
@@ -318,13 +306,13 @@ namespace INV.Business
             // "0" means any account, so no filter is added.
             if (!string.IsNullOrEmpty(condition.ACCNT_CODE) && !condition.ACCNT_CODE.Equals("0"))
             {
-                strSQL = strSQL + cond + " ACCNT_CODE = N'" + EscapeSql(condition.ACCNT_CODE) + "'";
+                strSQL = strSQL + cond + " ACCNT_CODE = N'" + SqlValue.Escape(condition.ACCNT_CODE) + "'";
                 cond = " AND ";
             }
 
             if (!string.IsNullOrEmpty(condition.MVMNT_REF))
             {
-                strSQL = strSQL + cond + " MVMNT_REF LIKE N'%" + EscapeSql(condition.MVMNT_REF) + "%'";
+                strSQL = strSQL + cond + " MVMNT_REF LIKE N'%" + SqlValue.Escape(condition.MVMNT_REF) + "%'";
                 cond = " AND ";
             }
 
@@ -337,7 +325,7 @@ namespace INV.Business
 
             if (!string.IsNullOrEmpty(condition.LOC_CODE))
             {
-                strSQL = strSQL + cond + "  LOC_CODE='" + EscapeSql(condition.LOC_CODE) + "'";
+                strSQL = strSQL + cond + "  LOC_CODE='" + SqlValue.Escape(condition.LOC_CODE) + "'";
                 cond = " AND ";
             }
 
@@ -353,7 +341,7 @@ namespace INV.Business
             string strSQL = "", cond = "";
 
             if (!reportType.Equals("0"))
-                strSQL = " WHERE MVMNT_TYPE='" + EscapeSql(reportType) + "'";
+                strSQL = " WHERE MVMNT_TYPE='" + SqlValue.Escape(reportType) + "'";
             if (!string.IsNullOrEmpty(fromDate) && !string.IsNullOrEmpty(toDate))
             {
                 // The date clause starts with WHERE only when no type clause came before it.
@@ -361,8 +349,8 @@ namespace INV.Business
                     cond = " AND ";
                 else
                     cond = " WHERE ";
-                strSQL = strSQL + cond + " MVMNT_DATE BETWEEN '" + EscapeSql(fromDate) +
-                        "' AND '" + EscapeSql(toDate) + "'";
+                strSQL = strSQL + cond + " MVMNT_DATE BETWEEN '" + SqlValue.Escape(fromDate) +
+                        "' AND '" + SqlValue.Escape(toDate) + "'";
             }
             return strSQL;
         }
@@ -377,24 +365,24 @@ namespace INV.Business
             string cond = " WHERE ";
             if (!string.IsNullOrEmpty(strMvmntRef))
             {
-                strSQL = cond + " MVMNT_REF ='" + EscapeSql(strMvmntRef) + "'";
+                strSQL = cond + " MVMNT_REF ='" + SqlValue.Escape(strMvmntRef) + "'";
                 cond = " AND ";
             }
             // No type or "0" means all types.
             if (!string.IsNullOrEmpty(strMvmntType) && !strMvmntType.Equals("0"))
             {
                 if (string.IsNullOrEmpty(strMvmntType1))
-                    strSQL = strSQL + cond + " MVMNT_TYPE='" + EscapeSql(strMvmntType) + "'";
+                    strSQL = strSQL + cond + " MVMNT_TYPE='" + SqlValue.Escape(strMvmntType) + "'";
                 else
                     strSQL =
-                        strSQL + cond + " (MVMNT_TYPE='" + EscapeSql(strMvmntType) + "' OR MVMNT_TYPE='" +
-                        EscapeSql(strMvmntType1) + "')";
+                        strSQL + cond + " (MVMNT_TYPE='" + SqlValue.Escape(strMvmntType) + "' OR MVMNT_TYPE='" +
+                        SqlValue.Escape(strMvmntType1) + "')";
 
                 cond = " AND ";
             }
             // The status is excluded, not matched: rows with this STATUS are left out.
             if (!string.IsNullOrEmpty(strStatus))
-                strSQL = strSQL + cond + " [STATUS] != '" + EscapeSql(strStatus) + "'";
+                strSQL = strSQL + cond + " [STATUS] != '" + SqlValue.Escape(strStatus) + "'";
 
             return strSQL;
         }
@@ -412,53 +400,53 @@ namespace INV.Business
             if (!string.IsNullOrEmpty(condition.MVMNT_TYPE) && !condition.MVMNT_TYPE.Equals("0"))
             {
                 if (string.IsNullOrEmpty(condition.MVMNT_TYPE1))
-                    strSQL = " WHERE MVMNT_TYPE='" + EscapeSql(condition.MVMNT_TYPE) + "'";
+                    strSQL = " WHERE MVMNT_TYPE='" + SqlValue.Escape(condition.MVMNT_TYPE) + "'";
                 else
                     strSQL =
-                        " WHERE (MVMNT_TYPE='" + EscapeSql(condition.MVMNT_TYPE) + "' OR MVMNT_TYPE='" +
-                        EscapeSql(condition.MVMNT_TYPE1) + "')";
+                        " WHERE (MVMNT_TYPE='" + SqlValue.Escape(condition.MVMNT_TYPE) + "' OR MVMNT_TYPE='" +
+                        SqlValue.Escape(condition.MVMNT_TYPE1) + "')";
 
                 cond = " AND ";
             }
             if (!string.IsNullOrEmpty(condition.MVMNT_REF))
             {
-                strSQL = strSQL + cond + " MVMNT_REF LIKE N'%" + EscapeSql(condition.MVMNT_REF) + "%'";
+                strSQL = strSQL + cond + " MVMNT_REF LIKE N'%" + SqlValue.Escape(condition.MVMNT_REF) + "%'";
                 cond = " AND ";
             }
             // ACCNT1_CODE and ACCNT_CODE are filtered separately, and "0" in either means any.
             if (!string.IsNullOrEmpty(condition.ACCNT1_CODE) && !condition.ACCNT1_CODE.Equals("0"))
             {
-                strSQL = strSQL + cond + " ACCNT1_CODE = N'" + EscapeSql(condition.ACCNT1_CODE) + "'";
+                strSQL = strSQL + cond + " ACCNT1_CODE = N'" + SqlValue.Escape(condition.ACCNT1_CODE) + "'";
                 cond = " AND ";
             }
             
             if (!string.IsNullOrEmpty(condition.ACCNT_CODE) && !condition.ACCNT_CODE.Equals("0"))
             {
-                strSQL = strSQL + cond + " ACCNT_CODE = N'" + EscapeSql(condition.ACCNT_CODE) + "'";
+                strSQL = strSQL + cond + " ACCNT_CODE = N'" + SqlValue.Escape(condition.ACCNT_CODE) + "'";
                 cond = " AND ";
             }
 
             if (!string.IsNullOrEmpty(condition.ACT_DATE))
             {
                 // ACT_DATE is compared as an exact string equal to the stored value.
-                strSQL = strSQL + cond + " ACT_DATE = '" + EscapeSql(condition.ACT_DATE) + "'";
+                strSQL = strSQL + cond + " ACT_DATE = '" + SqlValue.Escape(condition.ACT_DATE) + "'";
                 cond = " AND ";
             }
             if (!string.IsNullOrEmpty(condition.CUST_NAME))
             {
-                strSQL = strSQL + cond + " CUST_NAME LIKE N'%" + EscapeSql(condition.CUST_NAME) + "%'";
+                strSQL = strSQL + cond + " CUST_NAME LIKE N'%" + SqlValue.Escape(condition.CUST_NAME) + "%'";
                 cond = " AND ";
             }
             // NOTSTATUS and STATUS can both be set, which requires the status to differ from one
             // value and equal the other.
             if (!string.IsNullOrEmpty(condition.NOTSTATUS))
             {
-                strSQL = strSQL + cond + " [STATUS] != '" + EscapeSql(condition.NOTSTATUS) + "'";
+                strSQL = strSQL + cond + " [STATUS] != '" + SqlValue.Escape(condition.NOTSTATUS) + "'";
                 cond = " AND ";
             }
             if (!string.IsNullOrEmpty(condition.STATUS))
             {
-                strSQL = strSQL + cond + " [STATUS] = '" + EscapeSql(condition.STATUS) + "'";
+                strSQL = strSQL + cond + " [STATUS] = '" + SqlValue.Escape(condition.STATUS) + "'";
                 cond = " AND ";
             }
             // Keeps only lines where the standard value is still higher than the amount paid.
@@ -540,8 +528,8 @@ namespace INV.Business
                     var lstMovementsHdrs = MovementsHdrHelper.GetMovements(movement.MVMNT_REF, movement.MVMNT_TYPE);
                     if (lstMovementsHdrs != null && lstMovementsHdrs.Count > 0 && lstMovementsHdrs[0] != null)
                     {
-                        string whereCond = string.Format(CON_GETMOVEMENTBYMVMNTREF, EscapeSql(movement.MVMNT_REF),
-                                                         EscapeSql(movement.MVMNT_TYPE));
+                        string whereCond = string.Format(CON_GETMOVEMENTBYMVMNTREF, SqlValue.Escape(movement.MVMNT_REF),
+                                                         SqlValue.Escape(movement.MVMNT_TYPE));
                         //update
                         lstMovementsHdrs[0].QUANTITY += movement.QUANTITY;
                         // The header amount grows by quantity times latest price. For example, 5
@@ -592,7 +580,7 @@ namespace INV.Business
             {
                 // The query takes the highest existing reference for the same period and type. The
                 // next number continues from it.
-                DataSet ds = DBAccess.Select(string.Format(SQL_GETMVMNT_REF, EscapeSql(period), EscapeSql(Mvmnt_Type)));
+                DataSet ds = DBAccess.Select(string.Format(SQL_GETMVMNT_REF, SqlValue.Escape(period), SqlValue.Escape(Mvmnt_Type)));
                 if (ds != null && ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
                 {
                     string code = "" + ds.Tables[0].Rows[0]["MVMNT_REF"];
@@ -723,7 +711,7 @@ namespace INV.Business
             {
                 // Returns every line of the reference that carries the item, which can be more
                 // than one.
-                List<MOVEMENTS> lstMovement = DBAccess<MOVEMENTS>.Select(string.Format(CON_GETMOVEMENTBYMVMNTREFNITEMCODE,EscapeSql(strMvmntRef), EscapeSql(strItemCode)));
+                List<MOVEMENTS> lstMovement = DBAccess<MOVEMENTS>.Select(string.Format(CON_GETMOVEMENTBYMVMNTREFNITEMCODE,SqlValue.Escape(strMvmntRef), SqlValue.Escape(strItemCode)));
                 if (lstMovement != null && lstMovement.Count > 0)
                     return lstMovement;
                 return null;
@@ -747,22 +735,22 @@ namespace INV.Business
             {
                 // The type filter is always present. An empty or null type gives MVMNT_TYPE='',
                 // which matches only rows holding an empty type.
-                string strCondition = " WHERE MVMNT_TYPE='"+EscapeSql(strMVMNT_TYPE)+"'";
+                string strCondition = " WHERE MVMNT_TYPE='"+SqlValue.Escape(strMVMNT_TYPE)+"'";
                 if (!string.IsNullOrEmpty(strMVMNT_REF))
                 {
-                    strCondition = strCondition + " AND MVMNT_REF LIKE '%" + EscapeSql(strMVMNT_REF) + "%' ";
+                    strCondition = strCondition + " AND MVMNT_REF LIKE '%" + SqlValue.Escape(strMVMNT_REF) + "%' ";
                 }
 
                 // A staff id of "0" means any staff. The value is compared against ACCNT1_CODE.
                 if (!strSTAFF_ID.Equals("0"))
                 {
-                    strCondition = strCondition  + " AND ACCNT1_CODE = '" + EscapeSql(strSTAFF_ID) + "'";
+                    strCondition = strCondition  + " AND ACCNT1_CODE = '" + SqlValue.Escape(strSTAFF_ID) + "'";
                 }
 
                 if (!string.IsNullOrEmpty(strACT_DATE))
                 {
                     // The action date is matched as a substring of the stored text.
-                    strCondition = strCondition + " AND ACT_DATE LIKE '%" + EscapeSql(strACT_DATE) + "%'";
+                    strCondition = strCondition + " AND ACT_DATE LIKE '%" + SqlValue.Escape(strACT_DATE) + "%'";
                 }
                 SqlParameter[] sqlParams = new SqlParameter[3];
                 int rowStart = ((nCurPage - 1) * itemInPage) + 1;
@@ -795,18 +783,18 @@ namespace INV.Business
             {
                 // This must stay identical to the filter in GetMovementInfoForSearch, or the page
                 // count will not match the pages shown.
-                string strSQL = " WHERE MVMNT_TYPE='"+EscapeSql(strMVMNT_TYPE)+"'";
+                string strSQL = " WHERE MVMNT_TYPE='"+SqlValue.Escape(strMVMNT_TYPE)+"'";
                 if (!string.IsNullOrEmpty(strMVMNT_REF))
                 {
-                    strSQL = strSQL + " AND MVMNT_REF LIKE '%" + EscapeSql(strMVMNT_REF) + "%' ";
+                    strSQL = strSQL + " AND MVMNT_REF LIKE '%" + SqlValue.Escape(strMVMNT_REF) + "%' ";
                 }
                 if (!strSTAFF_ID.Equals("0"))
                 {
-                    strSQL = strSQL + " AND ACCNT1_CODE = '" + EscapeSql(strSTAFF_ID) + "'";
+                    strSQL = strSQL + " AND ACCNT1_CODE = '" + SqlValue.Escape(strSTAFF_ID) + "'";
                 }
                 if (!string.IsNullOrEmpty(strACT_DATE))
                 {
-                    strSQL = strSQL + " AND ACT_DATE LIKE '%" + EscapeSql(strACT_DATE) + "%'";
+                    strSQL = strSQL + " AND ACT_DATE LIKE '%" + SqlValue.Escape(strACT_DATE) + "%'";
                 }
                return  CommFuncs.GetTotalPages(nItemsPerPage, SQL_GETTOTALPAGE + strSQL, ref nTotalItems);
             }
@@ -825,7 +813,7 @@ namespace INV.Business
             {
                 // Every line of the reference that has this item is overwritten, not just one.
                 return DBAccess<MOVEMENTS>.Update(movement,
-                    string.Format(CON_GETMOVEMENTBYMVMNTREFNITEMCODE, EscapeSql(strMvmntRef), EscapeSql(strItemCode)));
+                    string.Format(CON_GETMOVEMENTBYMVMNTREFNITEMCODE, SqlValue.Escape(strMvmntRef), SqlValue.Escape(strItemCode)));
             }
             catch (Exception ex)
             {
@@ -843,7 +831,7 @@ namespace INV.Business
 
                 // A line is identified by reference plus line number. Both come from the object
                 // itself, and null values give empty strings.
-                string whereCond = " WHERE MVMNT_REF='" + EscapeSql(movement.MVMNT_REF) + "' AND MVMNT_LINE='" + EscapeSql(movement.MVMNT_LINE) + "'";
+                string whereCond = " WHERE MVMNT_REF='" + SqlValue.Escape(movement.MVMNT_REF) + "' AND MVMNT_LINE='" + SqlValue.Escape(movement.MVMNT_LINE) + "'";
                 return DBAccess<MOVEMENTS>.Update(movement, whereCond);
             }
             catch (Exception ex)
@@ -863,7 +851,7 @@ namespace INV.Business
                 if (string.IsNullOrEmpty(strMvmntRef) || string.IsNullOrEmpty(strMvmntLine))
                     return 0;
                 return DBAccess<MOVEMENTS>.Update(movement,
-                    string.Format(SQL_UPDATEMOVEMENT, EscapeSql(strMvmntRef), EscapeSql(strMvmntLine)));
+                    string.Format(SQL_UPDATEMOVEMENT, SqlValue.Escape(strMvmntRef), SqlValue.Escape(strMvmntLine)));
             }
             catch (Exception ex)
             {
@@ -879,7 +867,7 @@ namespace INV.Business
                 if (movement == null)
                     return 0;
 
-                string whereCond = " WHERE MVMNT_REF='" + EscapeSql(movement.MVMNT_REF) + "' AND MVMNT_LINE='" + EscapeSql(movement.MVMNT_LINE) + "'";
+                string whereCond = " WHERE MVMNT_REF='" + SqlValue.Escape(movement.MVMNT_REF) + "' AND MVMNT_LINE='" + SqlValue.Escape(movement.MVMNT_LINE) + "'";
                 // bExclude is passed through with arrFields to choose the columns written. The row
                 // key comes from the movement.
                 return DBAccess<MOVEMENTS>.Update(movement,arrFields, bExclude, whereCond);
@@ -899,7 +887,7 @@ namespace INV.Business
             {
                 // Removes all lines of the reference that hold this item. The header totals and
                 // item lists are not changed here.
-                return DBAccess.Delete(string.Format(SQL_DELETEMOVEMENTBYMVMNTREFNITEMCODE, EscapeSql(strMvmntRef), EscapeSql(strItemCode)));
+                return DBAccess.Delete(string.Format(SQL_DELETEMOVEMENTBYMVMNTREFNITEMCODE, SqlValue.Escape(strMvmntRef), SqlValue.Escape(strItemCode)));
             }
             catch (Exception ex)
             {
@@ -914,7 +902,7 @@ namespace INV.Business
             {
                 // Deletes every line of the reference. The header row in the other table is not
                 // touched.
-                return DBAccess.Delete(string.Format(SQL_DELETEMOVEMENTBYMVMNTREF, EscapeSql(strMvmntRef)));
+                return DBAccess.Delete(string.Format(SQL_DELETEMOVEMENTBYMVMNTREF, SqlValue.Escape(strMvmntRef)));
             }
             catch (Exception ex)
             {
@@ -929,7 +917,7 @@ namespace INV.Business
             {
                 // Deletes one line by reference and line number. The result is the row count, with
                 // 0 on error or no match.
-                return DBAccess.Delete(string.Format(SQL_DELETE, EscapeSql(strMvmntRef), EscapeSql(strMvmntLine)));
+                return DBAccess.Delete(string.Format(SQL_DELETE, SqlValue.Escape(strMvmntRef), SqlValue.Escape(strMvmntLine)));
             }
             catch (Exception ex)
             {
@@ -950,7 +938,7 @@ namespace INV.Business
             {
                 // Only import rows ('I') with a non-zero LAT_PRICE count. The newest by MVMNT_DATE
                 // comes first.
-                return DBAccess.Select(string.Format(SQL_GETLASTESPRICE, EscapeSql(itemCode)));
+                return DBAccess.Select(string.Format(SQL_GETLASTESPRICE, SqlValue.Escape(itemCode)));
             }
             catch (Exception ex)
             {
@@ -969,7 +957,7 @@ namespace INV.Business
             try
             {
                 // The inner join drops movements whose item code has no row in INV_ITEMS.
-                return DBAccess.Select(string.Format(SQL_GETMOVEMENTBYBARCODE, EscapeSql(strBarcode)));
+                return DBAccess.Select(string.Format(SQL_GETMOVEMENTBYBARCODE, SqlValue.Escape(strBarcode)));
             }
             catch (Exception ex)
             {

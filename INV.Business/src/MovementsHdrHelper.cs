@@ -48,15 +48,6 @@ namespace INV.Business
         private const string CON_UPDATE = " WHERE MVMNT_REF = '{0}' AND MVMNT_TYPE = '{1}'";
 
         /// <summary>
-        /// Doubles single quotes so a value stays inside its quoted SQL literal. A null value is
-        /// passed through, and string.Format writes it as an empty string.
-        /// </summary>
-        private static string SqlValue(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
-
-        /// <summary>
         /// True only when a header with this exact reference and type exists. An empty argument
         /// returns false without querying.
         /// </summary>
@@ -66,7 +57,7 @@ namespace INV.Business
             {
                 return false;
             }
-            string strSQL = string.Format(SQL_CHECKEXISTS, SqlValue(mvmntRef), SqlValue(mvmntType));
+            string strSQL = string.Format(SQL_CHECKEXISTS, SqlValue.Escape(mvmntRef), SqlValue.Escape(mvmntType));
             System.Data.DataSet objDS = DBAccess.Select(strSQL);
             if (objDS != null && objDS.Tables.Count > 0 && objDS.Tables[0].Rows.Count > 0)
             {
@@ -86,7 +77,7 @@ namespace INV.Business
             try
             {
                 // The decimal is written with a point whatever the culture, as SQL reads it.
-                string strSQL = string.Format(System.Globalization.CultureInfo.InvariantCulture, SQL_UPDATEPAYMENT, repayment, SqlValue(repayNext), SqlValue(mvmRef));
+                string strSQL = string.Format(System.Globalization.CultureInfo.InvariantCulture, SQL_UPDATEPAYMENT, repayment, SqlValue.Escape(repayNext), SqlValue.Escape(mvmRef));
                 int nRet = DBAccess.Update(strSQL);
                 return nRet;
             }
@@ -109,7 +100,7 @@ namespace INV.Business
                 {
                     return null;
                 }
-                string strCondition = string.Format(CON_GETMVMNTBYREF, SqlValue(strMvmRef));
+                string strCondition = string.Format(CON_GETMVMNTBYREF, SqlValue.Escape(strMvmRef));
                 List<MOVEMENTSHDR> listRet = DBAccess<MOVEMENTSHDR>.Select(strCondition);
                 return listRet;
             }
@@ -132,7 +123,7 @@ namespace INV.Business
                 {
                     return null;
                 }
-                string strCondition = string.Format(CON_GETMVMNTBYREFNTYPE, SqlValue(strMvmRef), SqlValue(strMvmType));
+                string strCondition = string.Format(CON_GETMVMNTBYREFNTYPE, SqlValue.Escape(strMvmRef), SqlValue.Escape(strMvmType));
                 List<MOVEMENTSHDR> listRet = DBAccess<MOVEMENTSHDR>.Select(strCondition);
                 return listRet;
             }
@@ -155,7 +146,7 @@ namespace INV.Business
                 {
                     return null;
                 }
-                string strCondition = string.Format(CON_GETMVMNTBYREFNTYPEEX, SqlValue(strMvmRef), SqlValue(strMvmType), SqlValue(strMvmType1));
+                string strCondition = string.Format(CON_GETMVMNTBYREFNTYPEEX, SqlValue.Escape(strMvmRef), SqlValue.Escape(strMvmType), SqlValue.Escape(strMvmType1));
                 List<MOVEMENTSHDR> listRet = DBAccess<MOVEMENTSHDR>.Select(strCondition);
                 return listRet;
             }
@@ -210,18 +201,18 @@ namespace INV.Business
             // The type "0" is treated as no type filter.
             if (!string.IsNullOrEmpty(reportType) && reportType != "0")
             {
-                sqlRet = " WHERE MVMNT_TYPE='" + SqlValue(reportType) + "'";
+                sqlRet = " WHERE MVMNT_TYPE='" + SqlValue.Escape(reportType) + "'";
                 strCon = " AND ";
             }
             if (!string.IsNullOrEmpty(customer) )
             {
-                sqlRet += strCon + " CUST_NAME LIKE N'%" + SqlValue(customer) + "%'";
+                sqlRet += strCon + " CUST_NAME LIKE N'%" + SqlValue.Escape(customer) + "%'";
                 strCon = " AND ";
             }
             // The date range applies only when both ends are given. A single date is ignored.
             if (!string.IsNullOrEmpty(fromDate) && !string.IsNullOrEmpty(toDate))
             {
-                sqlRet += strCon + " MVMNT_DATE BETWEEN '" + SqlValue(fromDate) + "' AND '" + SqlValue(toDate) + "'";
+                sqlRet += strCon + " MVMNT_DATE BETWEEN '" + SqlValue.Escape(fromDate) + "' AND '" + SqlValue.Escape(toDate) + "'";
                 strCon = " AND ";
             }
             if (bDebt)
@@ -247,55 +238,55 @@ namespace INV.Business
                 // the first type is also set.
                 if (string.IsNullOrEmpty(condition.MVMNT_TYPE1))
                 {
-                    sqlRet = " WHERE MVMNT_TYPE='" + SqlValue(condition.MVMNT_TYPE) + "'";
+                    sqlRet = " WHERE MVMNT_TYPE='" + SqlValue.Escape(condition.MVMNT_TYPE) + "'";
                 }
                 else
                 {
-                    sqlRet = " WHERE (MVMNT_TYPE='" + SqlValue(condition.MVMNT_TYPE) + "' OR MVMNT_TYPE='" + SqlValue(condition.MVMNT_TYPE1) + "')";
+                    sqlRet = " WHERE (MVMNT_TYPE='" + SqlValue.Escape(condition.MVMNT_TYPE) + "' OR MVMNT_TYPE='" + SqlValue.Escape(condition.MVMNT_TYPE1) + "')";
                 }
                 
                 strCon = " AND ";
             }
             if (!string.IsNullOrEmpty(condition.MVMNT_REF))
             {
-                sqlRet += strCon + " MVMNT_REF LIKE N'%" + SqlValue(condition.MVMNT_REF) + "%'";
+                sqlRet += strCon + " MVMNT_REF LIKE N'%" + SqlValue.Escape(condition.MVMNT_REF) + "%'";
                 strCon = " AND ";
             }
             // An account code of "0" means any account, in the same way as an empty value.
             if (!string.IsNullOrEmpty(condition.ACCNT1_CODE) && !condition.ACCNT1_CODE.Equals("0"))
             {
-                sqlRet += strCon + " ACCNT1_CODE = N'" + SqlValue(condition.ACCNT1_CODE) + "'";
+                sqlRet += strCon + " ACCNT1_CODE = N'" + SqlValue.Escape(condition.ACCNT1_CODE) + "'";
                 strCon = " AND ";
             }
             if (!string.IsNullOrEmpty(condition.ACCNT_CODE) && !condition.ACCNT_CODE.Equals("0"))
             {
-                sqlRet += strCon + " ACCNT_CODE = N'" + SqlValue(condition.ACCNT_CODE) + "'";
+                sqlRet += strCon + " ACCNT_CODE = N'" + SqlValue.Escape(condition.ACCNT_CODE) + "'";
                 strCon = " AND ";
             }
             if (!string.IsNullOrEmpty(condition.ACT_DATE))
             {
-                sqlRet += strCon + " ACT_DATE = '" + SqlValue(condition.ACT_DATE) + "'";
+                sqlRet += strCon + " ACT_DATE = '" + SqlValue.Escape(condition.ACT_DATE) + "'";
                 strCon = " AND ";
             }
             if (!string.IsNullOrEmpty(condition.CUST_NAME))
             {
-                sqlRet += strCon + " CUST_NAME LIKE N'%" + SqlValue(condition.CUST_NAME) + "%'";
+                sqlRet += strCon + " CUST_NAME LIKE N'%" + SqlValue.Escape(condition.CUST_NAME) + "%'";
                 strCon = " AND ";
             }
             // NOTSTATUS and STATUS can both be set, and both clauses are then applied together.
             if (!string.IsNullOrEmpty(condition.NOTSTATUS))
             {
-                sqlRet += strCon + " [STATUS] != '" + SqlValue(condition.NOTSTATUS) + "'";
+                sqlRet += strCon + " [STATUS] != '" + SqlValue.Escape(condition.NOTSTATUS) + "'";
                 strCon = " AND ";
             }
             if (!string.IsNullOrEmpty(condition.STATUS))
             {
-                sqlRet += strCon + " [STATUS] = '" + SqlValue(condition.STATUS) + "'";
+                sqlRet += strCon + " [STATUS] = '" + SqlValue.Escape(condition.STATUS) + "'";
                 strCon = " AND ";
             }
             if (!string.IsNullOrEmpty(condition.CUST_CODE))
             {
-                sqlRet += strCon + " [CUST_CODE] = '" + SqlValue(condition.CUST_CODE) + "'";
+                sqlRet += strCon + " [CUST_CODE] = '" + SqlValue.Escape(condition.CUST_CODE) + "'";
                 strCon = " AND ";
             }
             if (condition.DEBT)
@@ -305,7 +296,7 @@ namespace INV.Business
             }
             if (!string.IsNullOrEmpty(condition.LOC_CODE))
             {
-                sqlRet += strCon + "  LOC_CODE='" + SqlValue(condition.LOC_CODE) + "'";  
+                sqlRet += strCon + "  LOC_CODE='" + SqlValue.Escape(condition.LOC_CODE) + "'";  
                 strCon = " AND ";
             }
             return sqlRet;
@@ -320,7 +311,7 @@ namespace INV.Business
         {
             try
             {
-                System.Data.DataSet objDS = DBAccess.Select(string.Format(SQL_GETTOTALLOCATION, SqlValue(strLocationCode)));
+                System.Data.DataSet objDS = DBAccess.Select(string.Format(SQL_GETTOTALLOCATION, SqlValue.Escape(strLocationCode)));
                 int nRet = 0;
                 if (objDS != null && objDS.Tables.Count > 0 && objDS.Tables[0].Rows.Count > 0)
                 {

@@ -54,11 +54,6 @@ namespace INV.Business
         /// </summary>
         private const string SQL_GETMVMNT_REF = "SELECT TOP 1 MVMNT_REF FROM INV_MOVEMENTS WHERE PERIOD='{0}' AND MVMNT_TYPE='{1}' ORDER BY MVMNT_REF DESC";
 
-        private static string SqlValue(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
-
         /// <summary>
         /// Truy vấn danh sách sản phẩm Nhập/Xuất trong lần giao dịch
         /// </summary>
@@ -87,7 +82,7 @@ namespace INV.Business
         {
             try
             {
-                string strCondition = " WHERE MNT_REF='"+ SqlValue(strMntRef) +"'";
+                string strCondition = " WHERE MNT_REF='"+ SqlValue.Escape(strMntRef) +"'";
                 List<MOVEMENTS_TMP> listMvmntTmpInfo = DBAccess<MOVEMENTS_TMP>.Select(strCondition);
                 if (listMvmntTmpInfo != null && listMvmntTmpInfo.Count > 0 )
                     return listMvmntTmpInfo;
@@ -108,7 +103,7 @@ namespace INV.Business
         {
             try
             {
-                string strCondition = string.Format(CON_GETMOVEMENTTMPBYITEMCODEMNTREF, SqlValue(movementTmp.ITEM_CODE) , SqlValue(movementTmp.MNT_REF), movementTmp.PURPOSE_ID);
+                string strCondition = string.Format(CON_GETMOVEMENTTMPBYITEMCODEMNTREF, SqlValue.Escape(movementTmp.ITEM_CODE) , SqlValue.Escape(movementTmp.MNT_REF), movementTmp.PURPOSE_ID);
                 List<MOVEMENTS_TMP> listMvmntTmpInfo = DBAccess<MOVEMENTS_TMP>.Select(strCondition);
                 if (listMvmntTmpInfo != null && listMvmntTmpInfo.Count > 0)
                     return listMvmntTmpInfo;
@@ -130,7 +125,7 @@ namespace INV.Business
         {
             try
             {
-                string strCondition = string.Format(CON_GETMOVEMENTTMPBYITEMCODENMNTREF, SqlValue(strItemCode) , SqlValue(strMvmntRef));
+                string strCondition = string.Format(CON_GETMOVEMENTTMPBYITEMCODENMNTREF, SqlValue.Escape(strItemCode) , SqlValue.Escape(strMvmntRef));
                 List<MOVEMENTS_TMP> listMvmntTmpInfo = DBAccess<MOVEMENTS_TMP>.Select(strCondition);
                 if (listMvmntTmpInfo != null && listMvmntTmpInfo.Count > 0)
                     return listMvmntTmpInfo;
@@ -153,7 +148,7 @@ namespace INV.Business
         {
             try
             {
-                string strCondition = string.Format(SQL_GETMOVEMENTTMPBYMNTREF,SqlValue(strMvmntRef));
+                string strCondition = string.Format(SQL_GETMOVEMENTTMPBYMNTREF,SqlValue.Escape(strMvmntRef));
                 List<MOVEMENTS_TMP> listMvmntTmpInfo = DBAccess<MOVEMENTS_TMP>.Select(strCondition);
                 if (listMvmntTmpInfo != null && listMvmntTmpInfo.Count > 0)
                     return listMvmntTmpInfo;
@@ -176,7 +171,7 @@ namespace INV.Business
         {
             try
             {
-                string strCondition = string.Format(CON_GETMOVEMENTTMPINFO, SqlValue(strMvmntRef1),SqlValue(strMvmntRef2));
+                string strCondition = string.Format(CON_GETMOVEMENTTMPINFO, SqlValue.Escape(strMvmntRef1),SqlValue.Escape(strMvmntRef2));
                 List<MOVEMENTS_TMP> listMvmntTmpInfo = DBAccess<MOVEMENTS_TMP>.Select(strCondition);
                 if (listMvmntTmpInfo != null && listMvmntTmpInfo.Count > 0)
                     return listMvmntTmpInfo;
@@ -217,7 +212,7 @@ namespace INV.Business
         {
             try
             {
-                string strCondition = string.Format(CON_GETMOVEMENTTMPBYITEMCODEMNTREF, SqlValue(movementTmp.ITEM_CODE), SqlValue(movementTmp.MNT_REF), movementTmp.PURPOSE_ID);
+                string strCondition = string.Format(CON_GETMOVEMENTTMPBYITEMCODEMNTREF, SqlValue.Escape(movementTmp.ITEM_CODE), SqlValue.Escape(movementTmp.MNT_REF), movementTmp.PURPOSE_ID);
                 int nRet = DBAccess<MOVEMENTS_TMP>.Update(movementTmp, "ID", true, strCondition);
                 return nRet;
             }
@@ -241,11 +236,11 @@ namespace INV.Business
                 string strSQL = "";
                 if (strType == "I")
                 {
-                    strSQL = string.Format(System.Globalization.CultureInfo.InvariantCulture, SQL_UPDATEMOVEMENTTMPIMP, movementTmp.QUANTITY, dPrice, SqlValue(movementTmp.ITEM_CODE), SqlValue(movementTmp.MNT_REF));
+                    strSQL = string.Format(System.Globalization.CultureInfo.InvariantCulture, SQL_UPDATEMOVEMENTTMPIMP, movementTmp.QUANTITY, dPrice, SqlValue.Escape(movementTmp.ITEM_CODE), SqlValue.Escape(movementTmp.MNT_REF));
                 }
                 else
                 {
-                    strSQL = string.Format(System.Globalization.CultureInfo.InvariantCulture, SQL_UPDATEMOVEMENTTMPEXP, movementTmp.QUANTITY, dPrice, SqlValue(movementTmp.ITEM_CODE), SqlValue(movementTmp.MNT_REF));
+                    strSQL = string.Format(System.Globalization.CultureInfo.InvariantCulture, SQL_UPDATEMOVEMENTTMPEXP, movementTmp.QUANTITY, dPrice, SqlValue.Escape(movementTmp.ITEM_CODE), SqlValue.Escape(movementTmp.MNT_REF));
                 }
                 int nRet = DBAccess.Update(strSQL);
                 return nRet;
@@ -269,7 +264,7 @@ namespace INV.Business
         {
             try
             {
-                string strSQL = string.Format(SQL_DELETEMOVEMENTTMPBYITEMCODENMNTREF, SqlValue(strItemCode),SqlValue(strMntRef));
+                string strSQL = string.Format(SQL_DELETEMOVEMENTTMPBYITEMCODENMNTREF, SqlValue.Escape(strItemCode),SqlValue.Escape(strMntRef));
                 int nRet = DBAccess.Delete(strSQL);
                 return nRet;
             }
@@ -290,7 +285,7 @@ namespace INV.Business
         {
             try
             {
-                string strSQL = string.Format(SQL_DELETEMOVEMENTTMPBYMNTREF, SqlValue(strMntRef));
+                string strSQL = string.Format(SQL_DELETEMOVEMENTTMPBYMNTREF, SqlValue.Escape(strMntRef));
                 int nRet = DBAccess.Delete(strSQL);
                 return nRet;
             }
@@ -309,7 +304,7 @@ namespace INV.Business
         {
             try
             {
-                string strSQL = string.Format(SQL_GETTOTALMVMNTTMP, SqlValue(movementTmpe.ITEM_CODE),SqlValue(movementTmpe.MNT_REF), SqlValue(movementTmpe.BARCODE));
+                string strSQL = string.Format(SQL_GETTOTALMVMNTTMP, SqlValue.Escape(movementTmpe.ITEM_CODE),SqlValue.Escape(movementTmpe.MNT_REF), SqlValue.Escape(movementTmpe.BARCODE));
                 System.Data.DataSet objDS = DBAccess.Select(strSQL);
                 int nRet = 0;
                 if (objDS != null && objDS.Tables.Count > 0 && objDS.Tables[0].Rows.Count > 0)
