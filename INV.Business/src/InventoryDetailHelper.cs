@@ -62,71 +62,71 @@ namespace INV.Business
             return UpdateInventoryEx(invdetail, mvmnt, settings);
         }
 
-        public static INVENTORYDETAILSEARCHCONDTION CreateConditionFromSettings(INVENTORYDETAIL invDeltail, INVSETTINGS settings, ref INVENTORYDETAILSEARCHCONDTION condition)
+        public static INVENTORYDETAILSEARCHCONDTION CreateConditionFromSettings(INVENTORYDETAIL invDetail, INVSETTINGS settings, ref INVENTORYDETAILSEARCHCONDTION condition)
         {
-            if (invDeltail == null || settings == null) return condition;
+            if (invDetail == null || settings == null) return condition;
             if (condition == null) condition = new INVENTORYDETAILSEARCHCONDTION();
 
             if (settings.INVENTORY_COLOR > 0)
             {
-                if (!string.IsNullOrEmpty(invDeltail.COLOR_CODE))
-                    condition.COLOR_CODE = invDeltail.COLOR_CODE;
+                if (!string.IsNullOrEmpty(invDetail.COLOR_CODE))
+                    condition.COLOR_CODE = invDetail.COLOR_CODE;
                 else
                     condition.COLOR_CODE_IS_NULL_OR_EMPTY = "1";
             }
             if (settings.INVENTORY_FAC > 0)
             {
-                if (invDeltail.FAC_ID > 0)
-                    condition.FAC_ID = invDeltail.FAC_ID;
+                if (invDetail.FAC_ID > 0)
+                    condition.FAC_ID = invDetail.FAC_ID;
                 else
                     condition.FAC_ID = 0;
             }
             if (settings.INVENTORY_MADEIN > 0)
             {
-                if (!string.IsNullOrEmpty(invDeltail.MADEIN_ID))
-                    condition.MADEIN_ID = invDeltail.MADEIN_ID;
+                if (!string.IsNullOrEmpty(invDetail.MADEIN_ID))
+                    condition.MADEIN_ID = invDetail.MADEIN_ID;
                 else
                     condition.MADEIN_ID_IS_NULL_OR_EMPTY = "1";
             }
             if (settings.INVENTORY_MFG > 0)
             {
-                if (!string.IsNullOrEmpty(invDeltail.MFG_DATE))
-                    condition.MFG_DATE = invDeltail.MFG_DATE;
+                if (!string.IsNullOrEmpty(invDetail.MFG_DATE))
+                    condition.MFG_DATE = invDetail.MFG_DATE;
                 else
                     condition.MFG_DATE_IS_NULL_OR_EMPTY = "1";
             }
             if (settings.INVENTORY_MODEL > 0)
             {
-                if (!string.IsNullOrEmpty(invDeltail.MODEL_NAME))
-                    condition.MODEL_NAME = invDeltail.MODEL_NAME;
+                if (!string.IsNullOrEmpty(invDetail.MODEL_NAME))
+                    condition.MODEL_NAME = invDetail.MODEL_NAME;
                 else
                     condition.MODEL_NAME_IS_NULL_OR_EMPTY = "1";
             }
             if (settings.INVENTORY_SERIA > 0)
             {
-                if (!string.IsNullOrEmpty(invDeltail.SERIAL))
-                    condition.SERIAL = invDeltail.SERIAL;
+                if (!string.IsNullOrEmpty(invDetail.SERIAL))
+                    condition.SERIAL = invDetail.SERIAL;
                 else
                     condition.SERIAL_IS_NULL_OR_EMPTY = "1";
             }
             if (settings.INVENTORY_SIZE > 0)
             {
-                if (!string.IsNullOrEmpty(invDeltail.SIZE))
-                    condition.SIZE = invDeltail.SIZE;
+                if (!string.IsNullOrEmpty(invDetail.SIZE))
+                    condition.SIZE = invDetail.SIZE;
                 else
                     condition.SIZE_IS_NULL_OR_EMPTY = "1";
             }
             if (settings.INVENTORY_STACK > 0)
             {
-                if (!string.IsNullOrEmpty(invDeltail.STACK_ID))
-                    condition.STACK_ID = invDeltail.STACK_ID;
+                if (!string.IsNullOrEmpty(invDetail.STACK_ID))
+                    condition.STACK_ID = invDetail.STACK_ID;
                 else
                     condition.STACK_ID_IS_NULL_OR_EMPTY = "1";
             }
             if (settings.INVENTORY_BARCODE > 0)
             {
-                if (!string.IsNullOrEmpty(invDeltail.BARCODE))
-                    condition.BARCODE = invDeltail.BARCODE;
+                if (!string.IsNullOrEmpty(invDetail.BARCODE))
+                    condition.BARCODE = invDetail.BARCODE;
                 else
                     condition.BARCODE_IS_NULL_OR_EMPTY = "1";
             }
@@ -264,8 +264,8 @@ namespace INV.Business
 
                 #endregion
 
-                String preriod = DateTimeConvert.GetDate(System.DateTime.Today, "yyyyMM");
-                invDetailNew.PERIOD = NumberUtil.TryParseInt(preriod, 0);
+                String period = DateTimeConvert.GetDate(System.DateTime.Today, "yyyyMM");
+                invDetailNew.PERIOD = NumberUtil.TryParseInt(period, 0);
 
                 INVENTORY invMstNew = invDetailNew.Copy2Hdr("");
 
@@ -663,9 +663,9 @@ namespace INV.Business
 
             InventoryDetailHelper.CreateConditionFromSettings(mvm.Copy2InvDetail() , settings, ref condition);
 
-            INVENTORYDETAIL oblg = InventoryDetailHelper.GetOne(condition);
+            INVENTORYDETAIL invDetail = InventoryDetailHelper.GetOne(condition);
 
-            if (oblg != null) return (oblg.INV_VALUE + ivalue) / (decimal)(oblg.INV_QTY * (double)oblg.PRICE_BY_VALUE + iqty);
+            if (invDetail != null) return (invDetail.INV_VALUE + ivalue) / (decimal)(invDetail.INV_QTY * (double)invDetail.PRICE_BY_VALUE + iqty);
             else return (ivalue / (decimal)iqty);
         }
 

@@ -78,16 +78,16 @@ namespace INV.Business
         /// <summary>
         /// Tạo phương thức tìm kiếm tồn kho
         /// </summary>
-        /// <param name="conditon"></param>
+        /// <param name="condition"></param>
         /// <param name="nCurPage"></param>
         /// <param name="nTotalPages"></param>
         /// <param name="itemInPage"> </param>
         /// <returns></returns>
-        public static List<INVENTORY> GetInventory(INVSEARCHCONDTION conditon, int nCurPage, int nTotalPages, int itemInPage)
+        public static List<INVENTORY> GetInventory(INVSEARCHCONDTION condition, int nCurPage, int nTotalPages, int itemInPage)
         {
             try
             {
-                var condition = GenSQLSearch(conditon);
+                var strCondition = GenSQLSearch(condition);
                 SqlParameter[] param = new SqlParameter[3];
                 // Row numbers are 1-based and inclusive. For example, page 3 with 20 items per
                 // page sends rows 41 to 60.
@@ -99,7 +99,7 @@ namespace INV.Business
                 // nTotalPages*itemInPage.
                 param[1].Value = (nCurPage - 1 == nTotalPages ? nTotalPages * itemInPage : nCurPage * itemInPage);
                 param[2] = new SqlParameter("@Condition", SqlDbType.NVarChar);
-                param[2].Value = condition;
+                param[2].Value = strCondition;
                 return TN.ComLib.XML.DataParse<INVENTORY>.FromDataSet2List(DBAccess.Select("proSearchInventory", param));
             }
             catch (Exception ex)
@@ -112,16 +112,16 @@ namespace INV.Business
         /// <summary>
         /// GetInventoryRpt
         /// </summary>
-        /// <param name="conditon"></param>
+        /// <param name="condition"></param>
         /// <param name="nCurPage"></param>
         /// <param name="nTotalPages"></param>
         /// <param name="itemInPage"></param>
         /// <returns></returns>
-        public static List<INVENTORY> GetInventoryRpt(INVSEARCHCONDTION conditon, int nCurPage, int nTotalPages, int itemInPage)
+        public static List<INVENTORY> GetInventoryRpt(INVSEARCHCONDTION condition, int nCurPage, int nTotalPages, int itemInPage)
         {
             try
             {
-                var condition = GenSQLSearch(conditon);
+                var strCondition = GenSQLSearch(condition);
                 SqlParameter[] param = new SqlParameter[3];
                 int nSendCurPage = (nCurPage - 1) * itemInPage + 1;
                 param[0] = new SqlParameter("@RowStart", SqlDbType.VarChar);
@@ -129,7 +129,7 @@ namespace INV.Business
                 param[1] = new SqlParameter("@RowEnd", SqlDbType.VarChar);
                 param[1].Value = (nCurPage - 1 == nTotalPages ? nTotalPages * itemInPage : nCurPage * itemInPage);
                 param[2] = new SqlParameter("@Condition", SqlDbType.NVarChar);
-                param[2].Value = condition;
+                param[2].Value = strCondition;
                 return TN.ComLib.XML.DataParse<INVENTORY>.FromDataSet2List(DBAccess.Select("proReportInventory", param));
             }
             catch (Exception ex)
@@ -413,21 +413,21 @@ namespace INV.Business
                     inv.INV_REF = InventoryHelper.GetNewInvRef();
                     inv.IMAGE = item.IMAGE;
                     inv.WEIGHT = item.WEIGHT;
-                    int bInsert = CommonHelper<INVENTORY>.Insert(inv);
-                    if (bInsert > 0)
+                    int nInsert = CommonHelper<INVENTORY>.Insert(inv);
+                    if (nInsert > 0)
                     {
                         // This runs only after the insert succeeds. It points the previous
                         // period's row at the new period, so it no longer satisfies
                         // LAST_PERIOD=PERIOD and stops being read as the latest balance. If this
                         // update fails, two rows look current, and the queries then pick the one
                         // with the latest UPDATED.
-                        int bUpdate = CommonHelper<INVENTORY>.Update(inv, new string[] { "LAST_PERIOD" }, false, new string[] { "ITEM_CODE", "PERIOD", "LOC_CODE", "PURPOSE_ID" }, new string[] { inv.ITEM_CODE, last_period.ToString(), inv.LOC_CODE, inv.PURPOSE_ID.ToString() });
-                        if (bUpdate == 0)
+                        int nUpdate = CommonHelper<INVENTORY>.Update(inv, new string[] { "LAST_PERIOD" }, false, new string[] { "ITEM_CODE", "PERIOD", "LOC_CODE", "PURPOSE_ID" }, new string[] { inv.ITEM_CODE, last_period.ToString(), inv.LOC_CODE, inv.PURPOSE_ID.ToString() });
+                        if (nUpdate == 0)
                         {
                             Log.Write("UpdateInventory", "Khong update duoc LAST_PERIOD");
                         }
                     }
-                    return bInsert;
+                    return nInsert;
                 }
                 else
                 {

@@ -136,11 +136,11 @@ namespace INV.Business
             {
                 // The new reference always uses today's year and month, not strPeriod.
                 string strYM = DateTimeConvert.GetDate(DateTime.Today, "yyMM");
-                List<MAXMOVEMENTS_ID> lstMaxmvmtnId = DBAccess<MAXMOVEMENTS_ID>.Select(string.Format(CON_GETMAXINVCCODE, SqlValue.Escape(strMvmntType)));
+                List<MAXMOVEMENTS_ID> lstMaxmvmntId = DBAccess<MAXMOVEMENTS_ID>.Select(string.Format(CON_GETMAXINVCCODE, SqlValue.Escape(strMvmntType)));
 
-                if (lstMaxmvmtnId != null && lstMaxmvmtnId.Count > 0 && lstMaxmvmtnId[0] != null)
+                if (lstMaxmvmntId != null && lstMaxmvmntId.Count > 0 && lstMaxmvmntId[0] != null)
                 {
-                    string strMaxInvcCodeDB = lstMaxmvmtnId[0].MNT_REF;
+                    string strMaxInvcCodeDB = lstMaxmvmntId[0].MNT_REF;
                     // Assumes a one-character type before yyMM; a stored reference from another
                     // month restarts the sequence at 001.
                     if (strMaxInvcCodeDB.Substring(1, 4) == strYM)
@@ -148,11 +148,11 @@ namespace INV.Business
                         // Three-digit sequence, e.g. "X2405" + "012" becomes "X2405" + "013";
                         // "00#" pads to three digits.
                         int iMaxInvcCodeNew = int.Parse(strMaxInvcCodeDB.Substring(5, 3)) + 1;
-                        lstMaxmvmtnId[0].MNT_REF = strMvmntType + strYM + iMaxInvcCodeNew.ToString("00#");
+                        lstMaxmvmntId[0].MNT_REF = strMvmntType + strYM + iMaxInvcCodeNew.ToString("00#");
                     }
                     else
-                        lstMaxmvmtnId[0].MNT_REF = strMvmntType + strYM + "001";
-                    return lstMaxmvmtnId[0];
+                        lstMaxmvmntId[0].MNT_REF = strMvmntType + strYM + "001";
+                    return lstMaxmvmntId[0];
                 }
                 else
                 {

@@ -25,7 +25,7 @@ namespace INV.Business
                                                      "IN (SELECT LOCATION_CODE FROM USERSLOCATION AS U2 " +
                                                      "WHERE U2.USERID = '{0}')";
         //Get lastest price by item code
-        private const string SQL_GETLASTESPRICE ="SELECT TOP 1 * from INV_MOVEMENTS WHERE MVMNT_TYPE ='I' AND ITEM_CODE='{0}' AND LAT_PRICE != '0' ORDER BY MVMNT_DATE DESC";
+        private const string SQL_GETLATESTPRICE ="SELECT TOP 1 * from INV_MOVEMENTS WHERE MVMNT_TYPE ='I' AND ITEM_CODE='{0}' AND LAT_PRICE != '0' ORDER BY MVMNT_DATE DESC";
         #region Delete
         private const string SQL_DELETEMOVEMENTBYMVMNTREF = "DELETE FROM INV_MOVEMENTS WHERE MVMNT_REF='{0}'";
         private const string SQL_DELETEMOVEMENTBYMVMNTREFNITEMCODE = "DELETE FROM INV_MOVEMENTS WHERE MVMNT_REF='{0}' AND ITEM_CODE='{1}'";
@@ -574,13 +574,13 @@ namespace INV.Business
             }
         }
     
-        public static string GetMvmnt_Ref(string period, string Mvmnt_Type)
+        public static string GetMvmnt_Ref(string period, string mvmntType)
         {
             try
             {
                 // The query takes the highest existing reference for the same period and type. The
                 // next number continues from it.
-                DataSet ds = DBAccess.Select(string.Format(SQL_GETMVMNT_REF, SqlValue.Escape(period), SqlValue.Escape(Mvmnt_Type)));
+                DataSet ds = DBAccess.Select(string.Format(SQL_GETMVMNT_REF, SqlValue.Escape(period), SqlValue.Escape(mvmntType)));
                 if (ds != null && ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
                 {
                     string code = "" + ds.Tables[0].Rows[0]["MVMNT_REF"];
@@ -594,11 +594,11 @@ namespace INV.Business
                 }
                 else
                 {
-                    if (Mvmnt_Type == "E")
+                    if (mvmntType == "E")
                         return "EXP" + (DateTimeConvert.GetDate(DateTime.Today, "yyMM")) + "0001";
-                    else if (Mvmnt_Type == "I")
+                    else if (mvmntType == "I")
                         return "IMP" + (DateTimeConvert.GetDate(DateTime.Today, "yyMM")) + "0001";
-                    else if (Mvmnt_Type == "B")
+                    else if (mvmntType == "B")
                         return "BOR" + (DateTimeConvert.GetDate(DateTime.Today, "yyMM")) + "0001";
                     else
                         return "RET" + (DateTimeConvert.GetDate(DateTime.Today, "yyMM")) + "0001";
@@ -938,7 +938,7 @@ namespace INV.Business
             {
                 // Only import rows ('I') with a non-zero LAT_PRICE count. The newest by MVMNT_DATE
                 // comes first.
-                return DBAccess.Select(string.Format(SQL_GETLASTESPRICE, SqlValue.Escape(itemCode)));
+                return DBAccess.Select(string.Format(SQL_GETLATESTPRICE, SqlValue.Escape(itemCode)));
             }
             catch (Exception ex)
             {

@@ -166,19 +166,19 @@ namespace INV.Business
             try
             {
                 string curCondition = GenSQLSearch(condition);
-                System.Data.SqlClient.SqlParameter[] pram = new System.Data.SqlClient.SqlParameter[3];
+                System.Data.SqlClient.SqlParameter[] sqlParams = new System.Data.SqlClient.SqlParameter[3];
                 // The first row of the page is 1-based. For example, page 3 at 20 items per page
                 // gives RowStart 41 and RowEnd 60.
                 int nPage = (nCurPage - 1) * itemInPage + 1;
-                pram[0] = new System.Data.SqlClient.SqlParameter("@RowStart", System.Data.SqlDbType.VarChar);
-                pram[0].Value = nPage.ToString();
-                pram[1] = new System.Data.SqlClient.SqlParameter("@RowEnd", System.Data.SqlDbType.VarChar);
+                sqlParams[0] = new System.Data.SqlClient.SqlParameter("@RowStart", System.Data.SqlDbType.VarChar);
+                sqlParams[0].Value = nPage.ToString();
+                sqlParams[1] = new System.Data.SqlClient.SqlParameter("@RowEnd", System.Data.SqlDbType.VarChar);
                 // When the current page is one past the last page, RowEnd is capped at nTotalPages
                 // * itemInPage. For example, page 6 of 5 at 20 items gives RowEnd 100.
-                pram[1].Value = (nCurPage -1 == nTotalPages) ? nTotalPages*itemInPage : nCurPage * itemInPage ;
-                pram[2] = new System.Data.SqlClient.SqlParameter("@Condition", System.Data.SqlDbType.NVarChar);
-                pram[2].Value = curCondition;
-                System.Data.DataSet ds = DBAccess.Select("proSearchMovementsHdr", pram);
+                sqlParams[1].Value = (nCurPage -1 == nTotalPages) ? nTotalPages*itemInPage : nCurPage * itemInPage ;
+                sqlParams[2] = new System.Data.SqlClient.SqlParameter("@Condition", System.Data.SqlDbType.NVarChar);
+                sqlParams[2].Value = curCondition;
+                System.Data.DataSet ds = DBAccess.Select("proSearchMovementsHdr", sqlParams);
                 List<MOVEMENTSHDR> listMovements = TN.ComLib.XML.DataParse<MOVEMENTSHDR>.FromDataSet2List(ds);
                 return listMovements;
             }

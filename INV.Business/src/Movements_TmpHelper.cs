@@ -300,11 +300,11 @@ namespace INV.Business
         /// Uses the barcode as well as the item and reference, so the same item with another
         /// barcode is not counted.
         /// </summary>
-        public static int GetTotalMvmnTmp(MOVEMENTS_TMP movementTmpe)
+        public static int GetTotalMvmnTmp(MOVEMENTS_TMP movementTmp)
         {
             try
             {
-                string strSQL = string.Format(SQL_GETTOTALMVMNTTMP, SqlValue.Escape(movementTmpe.ITEM_CODE),SqlValue.Escape(movementTmpe.MNT_REF), SqlValue.Escape(movementTmpe.BARCODE));
+                string strSQL = string.Format(SQL_GETTOTALMVMNTTMP, SqlValue.Escape(movementTmp.ITEM_CODE),SqlValue.Escape(movementTmp.MNT_REF), SqlValue.Escape(movementTmp.BARCODE));
                 System.Data.DataSet objDS = DBAccess.Select(strSQL);
                 int nRet = 0;
                 if (objDS != null && objDS.Tables.Count > 0 && objDS.Tables[0].Rows.Count > 0)
@@ -331,9 +331,9 @@ namespace INV.Business
             List<MOVEMENTS_TMP> listMvmntTmpInfo = GetMovementTmpInfo(strMntRef);
             if (listMvmntTmpInfo != null)
             {
-                foreach (MOVEMENTS_TMP mvmet in listMvmntTmpInfo)
+                foreach (MOVEMENTS_TMP mvmntTmp in listMvmntTmpInfo)
                 {
-                    nRet += int.Parse(mvmet.QUANTITY.ToString());
+                    nRet += int.Parse(mvmntTmp.QUANTITY.ToString());
                 }
             }
             return nRet;
@@ -351,9 +351,9 @@ namespace INV.Business
             List<MOVEMENTS_TMP> listMvmntTmpInfo = GetMovementTmpInfo(strMntRef);
             if (listMvmntTmpInfo != null)
             {
-                foreach (MOVEMENTS_TMP mvmet in listMvmntTmpInfo)
+                foreach (MOVEMENTS_TMP mvmntTmp in listMvmntTmpInfo)
                 {
-                    dRet += decimal.Parse(mvmet.LAT_PRICE.ToString()) * decimal.Parse(mvmet.QUANTITY.ToString());
+                    dRet += decimal.Parse(mvmntTmp.LAT_PRICE.ToString()) * decimal.Parse(mvmntTmp.QUANTITY.ToString());
                 }
             }
             return dRet;

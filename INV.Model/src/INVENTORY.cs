@@ -16,7 +16,7 @@ namespace INV.Model
         private string m_strITEM_CODE = "";
         private string m_strITEM_NAME = "";
         private string m_strITEM_NAME_NOSIGN = "";
-        private decimal m_fPRICE = 0;
+        private decimal m_decPRICE = 0;
         /// <summary>
         /// Quantities use float while every money amount uses decimal. Float arithmetic on
         /// quantities can drift, for example 0.1f added ten times does not give exactly 1. Compare
@@ -57,7 +57,7 @@ namespace INV.Model
         /// DEV_ID is a string, unlike FAC_ID and CAT_ID, which are int, so a missing device is an
         /// empty string rather than zero.
         /// </summary>
-        private string m_nDEV_ID ="";
+        private string m_strDEV_ID ="";
         private string m_strDEV_NAME = "";
         private string m_strLOC_CODE = "";
         private string m_strLOC_NAME = "";
@@ -105,8 +105,8 @@ namespace INV.Model
         }
         public decimal PRICE
         {
-            get { return m_fPRICE; }
-            set { m_fPRICE = value; }
+            get { return m_decPRICE; }
+            set { m_decPRICE = value; }
         }
         public float INV_QTY
         {
@@ -200,8 +200,8 @@ namespace INV.Model
         }
         public string DEV_ID
         {
-            get { return m_nDEV_ID; }
-            set { m_nDEV_ID = value; }
+            get { return m_strDEV_ID; }
+            set { m_strDEV_ID = value; }
         }
         public string DEV_NAME
         {

@@ -15,16 +15,12 @@ namespace INV.Model
         /// other unset.
         /// </summary>
         private int m_nCAT_CODE = -1;
-        /// <summary>
-        /// This field backs the FAC_ID property despite its name. There is no FACTORY_CODE property
-        /// on this class.
-        /// </summary>
-        private int m_nFACTORY_CODE = -1;
+        private int m_nFAC_ID = -1;
         /// <summary>
         /// DEVICE_CODE, backed here, and the DEV_ID auto-property are separate values. Both start
         /// as empty strings, with DEV_ID set in the constructor.
         /// </summary>
-        private string m_nDEVICE_CODE = "";
+        private string m_strDEVICE_CODE = "";
         private string m_strMODEL_NAME = "";
         private string m_strPERIOD_FROM = "";
         private string m_strPERIOD_TO = "";
@@ -88,18 +84,18 @@ namespace INV.Model
         }
         public float INV_QTY { get; set; }
         /// <summary>
-        /// Reads and writes m_nFACTORY_CODE, so its -1 default comes from that field initializer,
+        /// Reads and writes m_nFAC_ID, so its -1 default comes from that field initializer,
         /// not from the constructor.
         /// </summary>
         public int FAC_ID
         {
-            get { return m_nFACTORY_CODE; }
-            set { m_nFACTORY_CODE = value; }
+            get { return m_nFAC_ID; }
+            set { m_nFAC_ID = value; }
         }
         public string DEVICE_CODE
         {
-            get { return m_nDEVICE_CODE; }
-            set { m_nDEVICE_CODE = value; }
+            get { return m_strDEVICE_CODE; }
+            set { m_strDEVICE_CODE = value; }
         }
         public string MODEL_NAME
         {

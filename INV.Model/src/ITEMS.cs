@@ -28,7 +28,7 @@ namespace INV.Model
 			m_nFACTORY_CODE = 0;
 			// DEVICE_CODE is a string despite its numeric-style field prefix, so it starts as ""
 			// rather than 0.
-			m_nDEVICE_CODE = "";
+			m_strDEVICE_CODE = "";
 			m_strCAT_NAME = "";
 			m_strFACTORY_NAME = "";
 			m_strDEVICE_NAME = "";
@@ -140,11 +140,11 @@ namespace INV.Model
 			set { m_nFACTORY_CODE=value;}
 		}
 				
-		private string m_nDEVICE_CODE;
+		private string m_strDEVICE_CODE;
 		public string DEVICE_CODE
 		{
-			get { return m_nDEVICE_CODE;  }
-			set { m_nDEVICE_CODE=value;}
+			get { return m_strDEVICE_CODE;  }
+			set { m_strDEVICE_CODE=value;}
 		}
 				
         
