@@ -117,7 +117,7 @@ namespace INV.Business
                 else
                 {
                     // Rounds up a partial page: 25 items at 10 per page gives 2.5 + 0.5 = 3.
-                    nRetVal = (int)Math.Round((float)nCountItems / (float)nItemsPerPage + 0.5);
+                    nRetVal = (int)Math.Round((float)nCountItems / nItemsPerPage + 0.5);
                 }
 
                 return nRetVal;

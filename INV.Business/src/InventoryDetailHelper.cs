@@ -331,7 +331,7 @@ namespace INV.Business
                     {
                         CalcInvEx(invDetail, invDetailNew, 1, mType);
                         updateRs =
-                           InventoryDetailHelper.Update(invDetail, updateFields.Split(',').ToArray(), false,condition);
+                           InventoryDetailHelper.Update(invDetail, updateFields.Split(','), false,condition);
                     }
                     else
                     {
@@ -540,7 +540,7 @@ namespace INV.Business
         private static string JoinFromArr(object[] arr)
         {
             string result = "";
-            if (arr != null && arr.Length>0 && arr!=null)
+            if (arr != null && arr.Length>0)
             {
                 result = "," + string.Join(",", arr) + ",";
             }
@@ -561,7 +561,7 @@ namespace INV.Business
             //khong co bat cu item nao co du loai luu kho
             //neu khong co 1 item nao ton tai thi tao inventory moi
             //Tu sinh inv_ref moi
-            inv.INV_REF = InventoryHelper.GetNewInvRef(); ;
+            inv.INV_REF = InventoryHelper.GetNewInvRef();
             //luu xuong csdl trang thai thanh cong
             if (InventoryHelper.Insert(inv) > 0)
             {

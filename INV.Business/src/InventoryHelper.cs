@@ -816,7 +816,7 @@ namespace INV.Business
                 }
                 else
                 {
-                    total_pages = (int)Math.Round((float)total_item / (float)nItemsPerPage + 0.5);
+                    total_pages = (int)Math.Round((float)total_item / nItemsPerPage + 0.5);
                 }
                 nTotalItems = total_item;
                 if (ConfigReader.ReadInt("write_sql_log", 0) > 0)
@@ -864,7 +864,7 @@ namespace INV.Business
                     }
                     else
                     {
-                        total_pages = (int)Math.Round((float)total_item / (float)nItemsPerPage + 0.5);
+                        total_pages = (int)Math.Round((float)total_item / nItemsPerPage + 0.5);
                     }
                     
                 }
@@ -930,8 +930,7 @@ namespace INV.Business
             {
                 return 0;
             }
-            decimal averagePrice;
-            averagePrice = 0;
+            decimal averagePrice = 0;
             if (!string.IsNullOrEmpty(modelName))
             {
                 modelName = "%," + modelName + ",%";

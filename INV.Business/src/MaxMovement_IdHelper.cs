@@ -50,8 +50,7 @@ namespace INV.Business
         {
             try
             {
-                int iCount = DBAccess<MAXMOVEMENTS_ID>.Insert(maxmovementid);
-                return iCount;
+                return DBAccess<MAXMOVEMENTS_ID>.Insert(maxmovementid);
             }
             catch (Exception ex)
             {
@@ -68,8 +67,7 @@ namespace INV.Business
         {
             try
             {
-                int iCount = DBAccess.Update(string.Format(SQL_UPDATEMAXMVMNT_ID, SqlValue.Escape(maxmovementId.MNT_REF), SqlValue.Escape(maxmovementId.PERIOD), SqlValue.Escape(maxmovementId.MNT_TYPE)));
-                return iCount;
+                return DBAccess.Update(string.Format(SQL_UPDATEMAXMVMNT_ID, SqlValue.Escape(maxmovementId.MNT_REF), SqlValue.Escape(maxmovementId.PERIOD), SqlValue.Escape(maxmovementId.MNT_TYPE)));
             }
             catch (Exception ex)
             {

@@ -25,8 +25,7 @@ namespace INV.Business
         {
             try
             {
-                int iCount = DBAccess<MODELS>.Insert(model,new string[]{"MODEL_CODE"});
-                return iCount;
+                return DBAccess<MODELS>.Insert(model,new string[]{"MODEL_CODE"});
             }
             catch (Exception ex)
             {

@@ -78,8 +78,7 @@ namespace INV.Business
             {
                 // The decimal is written with a point whatever the culture, as SQL reads it.
                 string strSQL = string.Format(System.Globalization.CultureInfo.InvariantCulture, SQL_UPDATEPAYMENT, repayment, SqlValue.Escape(repayNext), SqlValue.Escape(mvmRef));
-                int nRet = DBAccess.Update(strSQL);
-                return nRet;
+                return DBAccess.Update(strSQL);
             }
             catch (Exception e)
             {
@@ -101,8 +100,7 @@ namespace INV.Business
                     return null;
                 }
                 string strCondition = string.Format(CON_GETMVMNTBYREF, SqlValue.Escape(strMvmRef));
-                List<MOVEMENTSHDR> listRet = DBAccess<MOVEMENTSHDR>.Select(strCondition);
-                return listRet;
+                return DBAccess<MOVEMENTSHDR>.Select(strCondition);
             }
             catch (Exception e)
             {
@@ -124,8 +122,7 @@ namespace INV.Business
                     return null;
                 }
                 string strCondition = string.Format(CON_GETMVMNTBYREFNTYPE, SqlValue.Escape(strMvmRef), SqlValue.Escape(strMvmType));
-                List<MOVEMENTSHDR> listRet = DBAccess<MOVEMENTSHDR>.Select(strCondition);
-                return listRet;
+                return DBAccess<MOVEMENTSHDR>.Select(strCondition);
             }
             catch (Exception e)
             {
@@ -147,8 +144,7 @@ namespace INV.Business
                     return null;
                 }
                 string strCondition = string.Format(CON_GETMVMNTBYREFNTYPEEX, SqlValue.Escape(strMvmRef), SqlValue.Escape(strMvmType), SqlValue.Escape(strMvmType1));
-                List<MOVEMENTSHDR> listRet = DBAccess<MOVEMENTSHDR>.Select(strCondition);
-                return listRet;
+                return DBAccess<MOVEMENTSHDR>.Select(strCondition);
             }
             catch (Exception e)
             {
@@ -178,9 +174,7 @@ namespace INV.Business
                 sqlParams[1].Value = (nCurPage -1 == nTotalPages) ? nTotalPages*itemInPage : nCurPage * itemInPage ;
                 sqlParams[2] = new System.Data.SqlClient.SqlParameter("@Condition", System.Data.SqlDbType.NVarChar);
                 sqlParams[2].Value = curCondition;
-                System.Data.DataSet ds = DBAccess.Select("proSearchMovementsHdr", sqlParams);
-                List<MOVEMENTSHDR> listMovements = TN.ComLib.XML.DataParse<MOVEMENTSHDR>.FromDataSet2List(ds);
-                return listMovements;
+                return TN.ComLib.XML.DataParse<MOVEMENTSHDR>.FromDataSet2List(DBAccess.Select("proSearchMovementsHdr", sqlParams));
             }
             catch (Exception e)
             {

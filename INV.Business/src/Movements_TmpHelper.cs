@@ -62,9 +62,7 @@ namespace INV.Business
         {
             try
             {
-                string strSQL = SQL_GETMOVEMENTTMPINFO;
-                System.Data.DataSet objDS = DBAccess.Select(strSQL);
-                return objDS;
+                return DBAccess.Select(SQL_GETMOVEMENTTMPINFO);
             }
             catch (Exception e)
             {
@@ -193,8 +191,7 @@ namespace INV.Business
         {
             try
             {
-                int nRet = DBAccess<MOVEMENTS_TMP>.Insert(movementTmp,"ID");
-                return nRet;
+                return DBAccess<MOVEMENTS_TMP>.Insert(movementTmp,"ID");
             }
             catch (Exception e)
             {
@@ -213,8 +210,7 @@ namespace INV.Business
             try
             {
                 string strCondition = string.Format(CON_GETMOVEMENTTMPBYITEMCODEMNTREF, SqlValue.Escape(movementTmp.ITEM_CODE), SqlValue.Escape(movementTmp.MNT_REF), movementTmp.PURPOSE_ID);
-                int nRet = DBAccess<MOVEMENTS_TMP>.Update(movementTmp, "ID", true, strCondition);
-                return nRet;
+                return DBAccess<MOVEMENTS_TMP>.Update(movementTmp, "ID", true, strCondition);
             }
             catch (Exception e)
             {
@@ -242,8 +238,7 @@ namespace INV.Business
                 {
                     strSQL = string.Format(System.Globalization.CultureInfo.InvariantCulture, SQL_UPDATEMOVEMENTTMPEXP, movementTmp.QUANTITY, dPrice, SqlValue.Escape(movementTmp.ITEM_CODE), SqlValue.Escape(movementTmp.MNT_REF));
                 }
-                int nRet = DBAccess.Update(strSQL);
-                return nRet;
+                return DBAccess.Update(strSQL);
             }
             catch (Exception e)
             {
@@ -265,8 +260,7 @@ namespace INV.Business
             try
             {
                 string strSQL = string.Format(SQL_DELETEMOVEMENTTMPBYITEMCODENMNTREF, SqlValue.Escape(strItemCode),SqlValue.Escape(strMntRef));
-                int nRet = DBAccess.Delete(strSQL);
-                return nRet;
+                return DBAccess.Delete(strSQL);
             }
             catch (Exception e)
             {
@@ -286,8 +280,7 @@ namespace INV.Business
             try
             {
                 string strSQL = string.Format(SQL_DELETEMOVEMENTTMPBYMNTREF, SqlValue.Escape(strMntRef));
-                int nRet = DBAccess.Delete(strSQL);
-                return nRet;
+                return DBAccess.Delete(strSQL);
             }
             catch (Exception e)
             {
@@ -353,7 +346,7 @@ namespace INV.Business
             {
                 foreach (MOVEMENTS_TMP mvmntTmp in listMvmntTmpInfo)
                 {
-                    dRet += decimal.Parse(mvmntTmp.LAT_PRICE.ToString()) * decimal.Parse(mvmntTmp.QUANTITY.ToString());
+                    dRet += mvmntTmp.LAT_PRICE * decimal.Parse(mvmntTmp.QUANTITY.ToString());
                 }
             }
             return dRet;
