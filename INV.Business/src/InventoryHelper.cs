@@ -91,9 +91,9 @@ namespace INV.Business
                 SqlParameter[] param = new SqlParameter[3];
                 // Row numbers are 1-based and inclusive. For example, page 3 with 20 items per
                 // page sends rows 41 to 60.
-                int nSendCurPage = (nCurPage - 1) * itemInPage + 1;
+                int rowStart = (nCurPage - 1) * itemInPage + 1;
                 param[0] = new SqlParameter("@RowStart", SqlDbType.VarChar);
-                param[0].Value = nSendCurPage.ToString();
+                param[0].Value = rowStart.ToString();
                 param[1] = new SqlParameter("@RowEnd", SqlDbType.VarChar);
                 // When the requested page is one past the total, the end row is capped at
                 // nTotalPages*itemInPage.
@@ -123,9 +123,9 @@ namespace INV.Business
             {
                 var strCondition = GenSQLSearch(condition);
                 SqlParameter[] param = new SqlParameter[3];
-                int nSendCurPage = (nCurPage - 1) * itemInPage + 1;
+                int rowStart = (nCurPage - 1) * itemInPage + 1;
                 param[0] = new SqlParameter("@RowStart", SqlDbType.VarChar);
-                param[0].Value = nSendCurPage.ToString();
+                param[0].Value = rowStart.ToString();
                 param[1] = new SqlParameter("@RowEnd", SqlDbType.VarChar);
                 param[1].Value = (nCurPage - 1 == nTotalPages ? nTotalPages * itemInPage : nCurPage * itemInPage);
                 param[2] = new SqlParameter("@Condition", SqlDbType.NVarChar);

@@ -165,9 +165,9 @@ namespace INV.Business
                 System.Data.SqlClient.SqlParameter[] sqlParams = new System.Data.SqlClient.SqlParameter[3];
                 // The first row of the page is 1-based. For example, page 3 at 20 items per page
                 // gives RowStart 41 and RowEnd 60.
-                int nPage = (nCurPage - 1) * itemInPage + 1;
+                int rowStart = (nCurPage - 1) * itemInPage + 1;
                 sqlParams[0] = new System.Data.SqlClient.SqlParameter("@RowStart", System.Data.SqlDbType.VarChar);
-                sqlParams[0].Value = nPage.ToString();
+                sqlParams[0].Value = rowStart.ToString();
                 sqlParams[1] = new System.Data.SqlClient.SqlParameter("@RowEnd", System.Data.SqlDbType.VarChar);
                 // When the current page is one past the last page, RowEnd is capped at nTotalPages
                 // * itemInPage. For example, page 6 of 5 at 20 items gives RowEnd 100.
