@@ -26,8 +26,7 @@ namespace INV.Model
 			m_nSTATUS = 0;
 			m_nCAT_CODE = 0;
 			m_nFACTORY_CODE = 0;
-			// DEVICE_CODE is a string despite its numeric-style field prefix, so it starts as ""
-			// rather than 0.
+			// DEVICE_CODE is a string, so it starts as "" rather than 0.
 			m_strDEVICE_CODE = "";
 			m_strCAT_NAME = "";
 			m_strFACTORY_NAME = "";
